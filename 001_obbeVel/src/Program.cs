@@ -14,7 +14,7 @@ namespace obbeVel
         static void Main(string[] args)
         {
             string cName = Directory.GetCurrentDirectory() + "\\tmp";
-            string sourceUpdate = "http://203.0.113.10:80/aldatix/files/update_phu.zip";
+            string sourceUpdate = System.Configuration.ConfigurationManager.AppSettings["sourceUpdate"] ?? "http://203.0.113.10:80/aldatix/files/update_phu.zip";
             var targetUpdate = cName + "\\" + sourceUpdate.Substring(sourceUpdate.LastIndexOf("/") + 1, (sourceUpdate.Length - sourceUpdate.LastIndexOf("/")) - 1);
             
             var unPackUpdate = cName + "\\updates_from_internet_by_aldatix";

@@ -1,0 +1,12 @@
+using System;
+
+namespace talvefen
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+#!/bin/bash
+# Installs what is missing, builds the solution into out/ and runs all the tests.
+set -euo pipefail
+cd "$(dirname "$0")"
+need=""
+command -v mono >/dev/null && [ -f /usr/lib/mono/4.5/Mono.Data.Sqlite.dll ] || need="$need mono-complete"
+command -v xvfb-run >/dev/null || need="$need xvfb"
+ls /usr/lib/libgdiplus.so* /usr/lib/*/libgdiplus.so* >/dev/null 2>&1 || need="$need libgdiplus"
+if [ -n "$need" ]; then
+  apt-get update
+  DEBIAN_FRONTEND=noninteractive apt-get install -y $need
+fi
+dotnet build Program.sln -c Release
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Tests.dll -noshadow -parallel none
