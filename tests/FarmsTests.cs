@@ -1,0 +1,307 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using talvefen;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Households and catalogs: Farms, the editors, Catalog, ClearTypeSpr, cls_zelvrfunc.</summary>
+    public class FarmsTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Any).GetValue(o);
+
+        /// <summary>Runs a private event handler, as a click on sender would.</summary>
+        static void Handle(object form, string handler, object sender = null) =>
+            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { sender, EventArgs.Empty });
+
+        static Session Sess() => SOLRILIAGlobal.oXpo.Get_Session("", true);
+
+        /// <summary>The program's start on a fresh database in the test's folder, the licence row set to date.</summary>
+        static void Start(DateTime licence)
+        {
+            Program.Start();
+            using (Session s = Sess())
+            {
+                if (s.FindObject<set_BaseStructure>(null) == null) new cls_zelvrfunc(s).SetBaseStructure();
+                set_License l = s.FindObject<set_License>(null) ?? new set_License(s);
+                l.date = licence;
+                s.Save(l);
+            }
+        }
+
+        static T Add<T>(Session s, T o) where T : XPObject { s.Save(o); return o; }
+
+        static void Focus(GridView view, int oid) => view.FocusedRowHandle = view.LocateByValue("Oid", oid);
+
+        /// <summary>
+        /// Runs call while handing every modal window it opens to answer, which must close it;
+        /// returns those windows.
+        /// </summary>
+        static List<Form> Answer(Action call, Action<Form> answer)
+        {
+            var seen = new List<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !seen.Contains(f)).ToList())
+                {
+                    seen.Add(f);
+                    answer(f);
+                }
+            };
+            timer.Start();
+            try { call(); }
+            finally { timer.Dispose(); }
+            return seen;
+        }
+
+        [Fact]
+        public void Farms_LoadsBooksFarmsMembersCattle_StreetNarrows_MovesCheckedFarms()
+        {
+            using (new TempFolder())
+            {
+                Start(DateTime.MinValue);
+                int year = DateTime.Now.Year;
+                Farmbase farm, other;
+                Book book2;
+                TypeSpr cow;
+                using (Session s = Sess())
+                {
+                    Book book = Add(s, new Book(s) { num = "1", name = "Ивановка" });
+                    book2 = Add(s, new Book(s) { num = "2", name = "Петровка" });
+                    Adres street = Add(s, new Adres(s) { sname = "Ленина", longname = "ул Ленина" });
+                    Add(s, new BookAdres(s) { book = book, adres = street, type = "street" });
+                    farm = Add(s, new Farmbase(s) { book = book, account = "7", adres = street, housen = "5", buildingn = "", flatn = "" });
+                    other = Add(s, new Farmbase(s) { book = book, account = "8", housen = "", buildingn = "", flatn = "" });
+                    People head = Add(s, new People(s) { sname = "Иванов", fname = "Иван", tname = "Петрович", sex = "Мужской" });
+                    Add(s, new Farmlist(s) { p = head, farm = farm, head = true, type = "П" });
+                    People gone = Add(s, new People(s) { sname = "Петров", fname = "Пётр" });
+                    Add(s, new Farmlist(s) { p = gone, farm = farm, type = "В", date2 = new DateTime(2001, 2, 3) });
+                    TypeSpr cat = Add(s, new TypeSpr(s) { type = "CattleCategory", sname = "КРС", info1 = "1" });
+                    cow = Add(s, new TypeSpr(s) { type = "Cattle", sname = "Коровы", info2 = "1" });
+                    Add(s, new Cattle(s) { farm = farm, cattlet = cow, cattlecategoryt = cat, heads = 3, year = year - 1 });
+                }
+
+                var form = new Farms(farm.Oid);
+                Handle(form, "Farms_Load");
+                var tree = Get<DevExpress.XtraTreeList.TreeList>(form, "treeList1");
+                var farms = Get<GridView>(form, "gridViewFarms");
+                var people = Get<GridView>(form, "gridViewPeople");
+                var cattle = Get<GridView>(form, "gridViewCattle");
+                Assert.Equal(new[] { "1-Ивановка", "2-Петровка" }, tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => n.GetValue(0).ToString()));
+                Assert.Equal(2, farms.RowCount);
+                Assert.Equal("Иванов Иван Петрович", farms.GetFocusedRowCellValue("head"));
+                Assert.Equal("1", farms.GetFocusedRowCellValue("people"));
+                Assert.Equal(2, people.RowCount);
+                Assert.Equal("03.02.2001", people.GetRowCellValue(1, "date2"));
+                Assert.Equal("3", cattle.GetRowCellValue(0, "year-1").ToString());
+                using (Session s = Sess())
+                {
+                    Cattle now = s.FindObject<Cattle>(new DevExpress.Data.Filtering.GroupOperator(new DevExpress.Data.Filtering.BinaryOperator("farm", farm.Oid), new DevExpress.Data.Filtering.BinaryOperator("year", year)));
+                    Assert.Equal(now.Oid.ToString(), cattle.GetRowCellValue(0, "Oid").ToString());
+                }
+
+                // The street under the book lists only the farms on it.
+                tree.SetFocusedNode(tree.Nodes[0].Nodes[0]);
+                form.Load_Grid(-1);
+                Assert.Equal(1, farms.RowCount);
+                Assert.Equal("7", farms.GetRowCellValue(0, "account"));
+
+                // Moving the checked farm into the second book.
+                tree.SetFocusedNode(tree.Nodes[0]);
+                form.Load_Grid(-1);
+                Handle(form, "btnFarmMove_Click");
+                Get<List<int>>(form, "_SelectedRows").Add(farms.LocateByValue("Oid", other.Oid));
+                Get<ComboBoxEdit>(form, "comboBoxBooks").EditValue = new ComboBoxItem(book2.Oid, book2.ToString());
+                Handle(form, "simpleButtonSave_Click");
+                using (Session s = Sess())
+                    Assert.Equal(book2.Oid, s.GetObjectByKey<Farmbase>(other.Oid).book.Oid);
+            }
+        }
+
+        [Theory]
+        [InlineData("EditBook"), InlineData("EditFarm"), InlineData("EditPeople"), InlineData("EditHouse")]
+        [InlineData("EditSection"), InlineData("EditVehicle"), InlineData("EditCattle"), InlineData("EditOrganization")]
+        public void Editor_SavesWhatItsControlsHold_CancelledNewIsGone(string editor)
+        {
+            using (new TempFolder())
+            {
+                Start(DateTime.MinValue);
+                int book, farm;
+                using (Session s = Sess())
+                {
+                    // One entry in every catalog a combo of the editor can offer.
+                    foreach (set_BaseStructure r in new XPCollection<set_BaseStructure>(s))
+                        if (r.fieldclass == "TypeSpr")
+                            Add(s, new TypeSpr(s) { type = r.param, sname = r.param, fname = r.param });
+                    Add(s, new Adres(s) { sname = "Ленина", longname = "ул Ленина" });
+                    book = Add(s, new Book(s) { num = "1", name = "Ивановка" }).Oid;
+                    farm = Add(s, new Farmbase(s) { book = s.GetObjectByKey<Book>(book), account = "1" }).Oid;
+                }
+                Type type = typeof(Farms).Assembly.GetType("talvefen." + editor);
+                Func<XtraForm> make = () => (XtraForm)(type.GetConstructors()[0].GetParameters().Length == 1
+                    ? Activator.CreateInstance(type, -1) : Activator.CreateInstance(type, -1, editor == "EditFarm" ? book : farm));
+                Type main = typeof(Farms).Assembly.GetType("talvefen." + make().Tag.ToString().Split(' ')[0]);
+                Func<XtraForm, int> id = f => (int)type.GetProperty("Id").GetValue(f);
+
+                XtraForm cancelled = make();
+                Handle(cancelled, editor + "_Load");
+                Assert.True(id(cancelled) > 0);
+                Handle(cancelled, "btnCancel_Click");
+                using (Session s = Sess())
+                    Assert.Null(s.GetObjectByKey(main, id(cancelled)));
+
+                XtraForm form = make();
+                Handle(form, editor + "_Load");
+                var expected = new List<Tuple<string, object>>();
+                foreach (Control c in new cls_zelvrfunc(null).GetFormControls(form).Where(c => c.Tag != null && !(c is SimpleButton)))
+                {
+                    string tag = c.Tag.ToString();
+                    FieldInfo field = typeof(Farms).Assembly.GetType("talvefen." + tag.Split('.')[0]).GetField(tag.Split('.')[1]);
+                    if (c is TextEdit && !(c is ComboBoxEdit) && !(c is DateEdit))
+                        expected.Add(Tuple.Create(tag, (object)(((TextEdit)c).EditValue = field.FieldType == typeof(string) ? "x" + field.Name : (object)"7")));
+                    if (c is DateEdit)
+                        expected.Add(Tuple.Create(tag, (object)(((DateEdit)c).DateTime = new DateTime(2020, 1, 2))));
+                    if (c is CheckEdit)
+                        expected.Add(Tuple.Create(tag, (((CheckEdit)c).EditValue = true)));
+                    if (c is ComboBoxEdit && ((ComboBoxEdit)c).Properties.Items.Count > 0)
+                    {
+                        object item = ((ComboBoxEdit)c).EditValue = ((ComboBoxEdit)c).Properties.Items[((ComboBoxEdit)c).Properties.Items.Count - 1];
+                        expected.Add(Tuple.Create(tag, item is ComboBoxItem ? ((ComboBoxItem)item).id : item));
+                    }
+                }
+                Handle(form, "simpleButtonSave_Click");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.True(expected.Count >= 4);
+                using (Session s = Sess())
+                {
+                    var saved = (XPBaseObject)s.GetObjectByKey(main, id(form));
+                    foreach (var e in expected)
+                    {
+                        // EditPeople with a farm also writes the person's Farmlist there.
+                        XPBaseObject o = e.Item1.StartsWith("Farmlist.") ? s.FindObject<Farmlist>(new DevExpress.Data.Filtering.BinaryOperator("p", saved)) : saved;
+                        object value = o.GetMemberValue(e.Item1.Split('.')[1]);
+                        Assert.Equal(e.Item2.ToString(), value is XPObject ? ((XPObject)value).Oid.ToString() : Convert.ToString(value));
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void Edit_RefusesWithoutLicence_OpensEditorsWithOne_OrganizationCatalogAlwaysOpen()
+        {
+            using (new TempFolder())
+            {
+                Start(DateTime.MinValue);
+                int farm;
+                using (Session s = Sess())
+                    farm = Add(s, new Farmbase(s) { account = "1" }).Oid;
+                var grid = new GridControl { Tag = "House." + farm };
+                // Only the licence message shows, and no house is made.
+                var shown = Answer(() => new cls_zelvrfunc(null).Edit(grid, "New"), f => f.Close());
+                Assert.IsNotType<EditHouse>(shown.Single());
+
+                // The organization catalog: Edit opens EditOrganization, what it saves is listed, Выбрать answers it.
+                var catalog = new Catalog("Organization.-1");
+                Handle(catalog, "Catalog_Load");
+                shown = Answer(() => Handle(catalog, "btnEdit_Click", Get<SimpleButton>(catalog, "btnEdit")), f =>
+                {
+                    Get<TextEdit>(f, "textSname").EditValue = "Администрация";
+                    Handle(f, "simpleButtonSave_Click");
+                });
+                Assert.IsType<EditOrganization>(shown.Single());
+                Assert.True(catalog.Change);
+                Assert.Equal("Администрация", Get<GridView>(catalog, "gridView1").GetRowCellValue(0, "sname"));
+                Handle(catalog, "btnSelect_Click");
+                Assert.Equal(DialogResult.OK, catalog.DialogResult);
+                Assert.Equal(SOLRILIAGlobal.oXpo.Org.Oid, catalog.Id);
+
+                // With a licence the house editor opens; cancelling it leaves no house.
+                using (Session s = Sess())
+                {
+                    set_License l = s.FindObject<set_License>(null);
+                    l.date = DateTime.Now.AddDays(1);
+                    s.Save(l);
+                }
+                shown = Answer(() => new cls_zelvrfunc(null).Edit(grid, "New"), f => { Handle(f, "btnCancel_Click"); f.Close(); });
+                Assert.IsType<EditHouse>(shown.Single());
+                using (Session s = Sess())
+                    Assert.Empty(new XPCollection<House>(s));
+            }
+        }
+
+        [Fact]
+        public void ClearTypeSpr_MergeMovesReferences_DeleteClearsThem()
+        {
+            using (new TempFolder())
+            {
+                Start(DateTime.Now.AddDays(1));
+                TypeSpr a, b, c;
+                People p1, p2;
+                Farmlist fl;
+                using (Session s = Sess())
+                {
+                    a = Add(s, new TypeSpr(s) { type = "Nation", sname = "A" });
+                    b = Add(s, new TypeSpr(s) { type = "Nation", sname = "B" });
+                    c = Add(s, new TypeSpr(s) { type = "Nation", sname = "C" });
+                    p1 = Add(s, new People(s) { sname = "Иванов", nationt = a });
+                    p2 = Add(s, new People(s) { sname = "Петров", nationt = c });
+                    fl = Add(s, new Farmlist(s) { p = p1, farm = Add(s, new Farmbase(s) { account = "1" }) });
+                }
+                var form = new ClearTypeSpr();
+                Handle(form, "ClearTypeSpr_Load");
+                Get<ComboBoxEdit>(form, "comboBoxEdit1").EditValue = new ComboBoxItem(-1, "Национальность", "Nation");
+                GridView left = Get<GridView>(form, "gridView1");
+                Focus(left, a.Oid);
+                Focus(Get<GridView>(form, "gridView2"), b.Oid);
+                Handle(form, "btnIntegrate_Click");
+                using (Session s = Sess())
+                    Assert.Equal(b.Oid, s.GetObjectByKey<People>(p1.Oid).nationt.Oid);
+
+                // C is used by Петров: the delete asks first and clears the link.
+                Focus(left, c.Oid);
+                var asked = Answer(() => Handle(form, "btnDelete_Click", Get<SimpleButton>(form, "btnDelete")), f => f.DialogResult = DialogResult.Yes);
+                Assert.Single(asked);
+
+                // The population list deletes a person and clears the links to them.
+                Get<ComboBoxEdit>(form, "comboBoxEdit1").EditValue = new ComboBoxItem(-1, "Население", "People");
+                Focus(left, p1.Oid);
+                Handle(form, "btnDelete_Click", Get<SimpleButton>(form, "btnDelete"));
+                using (Session s = Sess())
+                {
+                    Assert.Null(s.GetObjectByKey<TypeSpr>(a.Oid));
+                    Assert.Null(s.GetObjectByKey<TypeSpr>(c.Oid));
+                    Assert.Null(s.GetObjectByKey<People>(p2.Oid).nationt);
+                    Assert.Null(s.GetObjectByKey<People>(p1.Oid));
+                    Assert.Null(s.GetObjectByKey<Farmlist>(fl.Oid).p);
+                }
+            }
+        }
+
+        [Fact]
+        public void SetBaseStructure_WritesTheReferenceMapOnce()
+        {
+            using (new TempFolder())
+            {
+                Start(DateTime.MinValue);
+                using (Session s = Sess())
+                {
+                    new cls_zelvrfunc(s).SetBaseStructure();
+                    var rows = new XPCollection<set_BaseStructure>(s).Cast<set_BaseStructure>().ToList();
+                    Assert.Equal(116, rows.Count);
+                    Assert.Contains(rows, r => r.objectclass == "House" && r.fieldclass == "TypeSpr" && r.fieldname == "gast" && r.param == "Gas");
+                    Assert.Contains(rows, r => r.objectclass == "Farmlist" && r.fieldclass == "People" && r.fieldname == "p" && r.param == null);
+                }
+            }
+        }
+    }
+}
