@@ -160,7 +160,7 @@ namespace DevExpress.XtraEditors
     {
         object editValue;
         bool syncing;
-        readonly Control buttonHost = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Right, Padding = Padding.Empty, Margin = Padding.Empty };
+        readonly System.Collections.Generic.List<Button> buttons = new System.Collections.Generic.List<Button>();
 
         public ComboBoxEdit()
         {
@@ -217,21 +217,20 @@ namespace DevExpress.XtraEditors
 
         void MakeButtons()
         {
-            buttonHost.Controls.Clear();
+            foreach (Button x in buttons)
+                Controls.Remove(x);
+            buttons.Clear();
             foreach (EditorButton b in Properties.Buttons)
                 if (b.Index > 0)
                 {
                     EditorButton eb = b;
-                    Button x = new Button { Text = "×", Width = 18, Height = 18, Margin = Padding.Empty, FlatStyle = FlatStyle.Flat, TabStop = false };
-                    x.FlatAppearance.BorderSize = 0;
+                    Button x = new Button { Size = new Size(18, 18), BackColor = SystemColors.Control, TabStop = false };
+                    x.Paint += (s, e) => { e.Graphics.DrawLine(Pens.Black, 5, 5, 12, 12); e.Graphics.DrawLine(Pens.Black, 12, 5, 5, 12); };
                     x.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs(eb));
-                    buttonHost.Controls.Add(x);
+                    buttons.Add(x);
+                    Controls.Add(x);
+                    x.BringToFront();
                 }
-            if (buttonHost.Controls.Count > 0 && buttonHost.Parent == null)
-            {
-                Controls.Add(buttonHost);
-                buttonHost.BringToFront();
-            }
             LayoutButtons();
         }
 
@@ -243,10 +242,8 @@ namespace DevExpress.XtraEditors
 
         void LayoutButtons()
         {
-            if (buttonHost.Parent == null)
-                return;
-            buttonHost.Dock = DockStyle.None;
-            buttonHost.Location = new Point(Width - SystemInformation.VerticalScrollBarWidth - 2 - buttonHost.Width, 1);
+            for (int i = 0; i < buttons.Count; i++)
+                buttons[i].Location = new Point(Width - SystemInformation.VerticalScrollBarWidth - 2 - (buttons.Count - i) * 18, Math.Max(0, (Height - 18) / 2));
         }
     }
 

@@ -274,15 +274,19 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (value < 0 || value >= RowCount || value == focused)
                     return;
                 SetFocus(value);
-                if (Grid != null && value < Grid.Rows.Count)
-                {
-                    DataGridViewColumn c = Grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-                    if (c != null)
-                        try { binding = true; Grid.CurrentCell = Grid.Rows[value].Cells[c.Index]; }
-                        catch (InvalidOperationException) { }
-                        finally { binding = false; }
-                }
+                ShowFocus();
             }
+        }
+
+        void ShowFocus()
+        {
+            if (Grid == null || focused < 0 || focused >= Grid.Rows.Count || (Grid.CurrentCell != null && Grid.CurrentCell.RowIndex == focused))
+                return;
+            DataGridViewColumn c = Grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            if (c != null)
+                try { binding = true; Grid.CurrentCell = Grid.Rows[focused].Cells[c.Index]; }
+                catch (InvalidOperationException) { }
+                finally { binding = false; }
         }
 
         void SetFocus(int value)
@@ -302,11 +306,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid.Columns.Clear();
             foreach (GridColumn c in Columns)
                 Grid.Columns.Add(c.Column);
+            // Only the user moves the focus through the DataGridView: a current cell it sets while
+            // binding rows (e.g. when first shown) is replaced by the view's focused row.
             Grid.CurrentCellChanged += (s, e) =>
             {
-                if (!binding && Grid.CurrentCell != null && Grid.CurrentCell.RowIndex != focused && Grid.CurrentCell.RowIndex < RowCount)
+                if (!binding && (Grid.Focused || Control.MouseButtons != MouseButtons.None) && Grid.CurrentCell != null && Grid.CurrentCell.RowIndex != focused && Grid.CurrentCell.RowIndex < RowCount)
                     SetFocus(Grid.CurrentCell.RowIndex);
             };
+            Grid.DataBindingComplete += (s, e) => ShowFocus();
             Grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) DoubleClick?.Invoke(this, EventArgs.Empty); };
             Grid.CellMouseClick += (s, e) => { if (e.RowIndex >= 0) RowClick?.Invoke(this, new RowClickEventArgs(e.RowIndex)); };
             Grid.CellFormatting += (s, e) =>
