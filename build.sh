@@ -5,7 +5,7 @@ cd "$(dirname "$0")"
 need=""
 command -v mono >/dev/null && [ -f /usr/lib/mono/4.5/Mono.Data.Sqlite.dll ] || need="$need mono-complete"
 command -v xvfb-run >/dev/null || need="$need xvfb"
-ls /usr/lib/libgdiplus.so* /usr/lib/*/libgdiplus.so* >/dev/null 2>&1 || need="$need libgdiplus"
+ls /usr/lib/libgdiplus.so* /usr/lib/*/libgdiplus.so* 2>/dev/null | grep -q . || need="$need libgdiplus"
 if [ -n "$need" ]; then
   apt-get update
   DEBIAN_FRONTEND=noninteractive apt-get install -y $need
