@@ -41,7 +41,7 @@ namespace DevExpress.Xpo
 
         /// <summary>
         /// The live objects of the class that fit the criteria, in key order. Top-level equalities on the
-        /// class's own columns narrow the SQL select; the criteria are then evaluated on the objects.
+        /// class's own columns (or "reference.Oid") narrow the SQL select; the criteria are then evaluated on the objects.
         /// </summary>
         internal List<XPBaseObject> Load(XPClassInfo ci, CriteriaOperator criteria)
         {
@@ -58,7 +58,10 @@ namespace DevExpress.Xpo
         {
             if (criteria is GroupOperator g && g.OperatorType == GroupOperatorType.And)
                 g.Operands.ForEach(c => Narrow(ci, c, equal));
-            if (!(criteria is BinaryOperator b) || !(ci.FindMember(b.PropertyName) is XPMemberInfo m) || !m.IsPersistent || m is ServiceField)
+            if (!(criteria is BinaryOperator b))
+                return;
+            bool key = b.PropertyName.EndsWith(".Oid");
+            if (!(ci.FindMember(key ? b.PropertyName.Substring(0, b.PropertyName.Length - 4) : b.PropertyName) is XPMemberInfo m) || !m.IsPersistent || m is ServiceField || (key && m.ReferenceType == null))
                 return;
             if (m.ReferenceType != null && (b.Value is int || b.Value is XPBaseObject))
                 equal.Add((m.Name, b.Value is XPBaseObject x ? x.Key : b.Value));
