@@ -91,17 +91,12 @@ namespace DevExpress.Xpo
         public XPCollection(Session session, CriteriaOperator criteria, params SortProperty[] sortProperties)
         {
             Session = session;
-            ObjectClassInfo = (session?.Dictionary ?? XpoTypesInfo.Dictionary).GetClassInfo(typeof(T));
+            ObjectClassInfo = (session?.Dictionary ?? XPDictionary.Default).GetClassInfo(typeof(T));
             Criteria = criteria;
             Sorting = new SortingCollection(sortProperties);
         }
         public new T this[int index] => (T)Items[index];
         public new IEnumerator<T> GetEnumerator() => Items.Cast<T>().GetEnumerator();
-    }
-
-    static class XpoTypesInfo
-    {
-        public static XPDictionary Dictionary => ExpressApp.Xpo.XpoTypesInfoHelper.GetXpoTypeInfoSource().XPDictionary;
     }
 
     /// <summary>A column of a view: a member path ("Oid", "farm.account"), a text constant ("' '") or another constant.</summary>
