@@ -360,6 +360,7 @@ namespace talvefen
             this.comboStreet.Properties.Sorted = true;
             this.comboStreet.Size = new System.Drawing.Size(463, 20);
             this.comboStreet.TabIndex = 4;
+            this.comboStreet.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.comboTown_ButtonClick);
             // 
             // labelControl4
             // 
@@ -389,7 +390,7 @@ namespace talvefen
             this.comboBook.Size = new System.Drawing.Size(515, 20);
             this.comboBook.TabIndex = 1;
             this.comboBook.EditValueChanged += new System.EventHandler(this.comboBook_EditValueChanged);
-            this.comboBook.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.comboBook_ButtonClick);
+            this.comboBook.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.comboTown_ButtonClick);
             // 
             // dateTop2
             // 
@@ -524,8 +525,7 @@ namespace talvefen
             this.MinimizeBox = false;
             this.Name = "ReportForm";
             this.Text = "Печать отчета";
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ReportForm_KeyDown);
-            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.ReportForm_KeyUp);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ReportForm_FormClosing);
             this.Load += new System.EventHandler(this.ReportForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
             this.splitContainerControl1.ResumeLayout(false);

@@ -70,6 +70,19 @@ namespace talvefen
             excel.SaveAs(new System.IO.FileInfo(outDirectory + outName));
             Process.Start(outDirectory + outName);
         }
+        /// <summary>
+        /// Puts the picture at the top of the first sheet, in rows inserted above the template.
+        /// </summary>
+        public void SetHeader(string picture)
+        {
+            ExcelWorksheet sheet = this.excel.Workbook.Worksheets.First();
+            using (System.Drawing.Image image = System.Drawing.Image.FromFile(picture))
+            {
+                // A default row is 20 pixels high.
+                sheet.InsertRow(1, image.Height / 20 + 1);
+                sheet.Drawings.AddPicture("Header", image).SetPosition(0, 0, 0, 0);
+            }
+        }
         public void LoadTables(DataSet ds)
         {
             string tag;
