@@ -28,7 +28,13 @@ namespace Tests
         /// <summary>The program's start on a fresh database in the test's folder, the licence row set to date.</summary>
         static void Start(DateTime licence)
         {
-            Program.Start();
+            // TEMPORARY until START lands: then Program.Start() does this.
+            SOLRILIAGlobal.oXpo = new cls_Xpo { Connection_stringSQL = "XpoProvider=SQLite;Data Source=talvefen.s3db", Connection_stringLocal = "XpoProvider=SQLite;Data Source=talvefen_local.s3db" };
+            foreach (string conn in new[] { SOLRILIAGlobal.oXpo.Connection_stringSQL, SOLRILIAGlobal.oXpo.Connection_stringLocal })
+                using (var s = new Session(new SimpleDataLayer(XpoDefault.GetConnectionProvider(conn, DevExpress.Xpo.DB.AutoCreateOption.DatabaseAndSchema))))
+                    s.UpdateSchema(typeof(Farms).Assembly.GetTypes().Where(t => typeof(XPObject).IsAssignableFrom(t)).ToArray());
+            using (Session s = Sess())
+                SOLRILIAGlobal.oXpo.Org = Add(s, new Organization(s) { center = true });
             using (Session s = Sess())
             {
                 if (s.FindObject<set_BaseStructure>(null) == null) new cls_zelvrfunc(s).SetBaseStructure();
@@ -97,12 +103,17 @@ namespace Tests
                 var farms = Get<GridView>(form, "gridViewFarms");
                 var people = Get<GridView>(form, "gridViewPeople");
                 var cattle = Get<GridView>(form, "gridViewCattle");
-                Assert.Equal(new[] { "1-Ивановка", "2-Петровка" }, tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => n.GetValue(0).ToString()));
+                Assert.Equal(new[] { "1-Ивановка", "2-Петровка" }, Enumerable.Range(0, tree.Nodes.Count).Select(i => tree.Nodes[i].GetValue(0).ToString()));
                 Assert.Equal(2, farms.RowCount);
                 Assert.Equal("Иванов Иван Петрович", farms.GetFocusedRowCellValue("head"));
                 Assert.Equal("1", farms.GetFocusedRowCellValue("people"));
                 Assert.Equal(2, people.RowCount);
-                Assert.Equal("03.02.2001", people.GetRowCellValue(1, "date2"));
+                Assert.Equal(new DateTime(2001, 2, 3).ToShortDateString(), people.GetRowCellValue(1, "date2"));
+                // The departed member's row is coloured, the head's is not.
+                var styles = new[] { new RowStyleEventArgs(0), new RowStyleEventArgs(1) };
+                foreach (var e in styles)
+                    form.GetType().GetMethod("gridView2_RowStyle", Any).Invoke(form, new object[] { people, e });
+                Assert.Equal(new[] { false, true }, styles.Select(e => e.Appearance.BackColor == System.Drawing.Color.Salmon));
                 Assert.Equal("3", cattle.GetRowCellValue(0, "year-1").ToString());
                 using (Session s = Sess())
                 {
@@ -111,7 +122,7 @@ namespace Tests
                 }
 
                 // The street under the book lists only the farms on it.
-                tree.SetFocusedNode(tree.Nodes[0].Nodes[0]);
+                tree.SetFocusedNode((DevExpress.XtraTreeList.Nodes.TreeListNode)tree.Nodes[0].Nodes[0]);
                 form.Load_Grid(-1);
                 Assert.Equal(1, farms.RowCount);
                 Assert.Equal("7", farms.GetRowCellValue(0, "account"));
