@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 // The programs work in the current directory, which is one per process: no two tests at once.
@@ -45,6 +48,36 @@ namespace Tests
         {
             Environment.CurrentDirectory = previous;
             try { Directory.Delete(Path, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
+        }
+    }
+
+    /// <summary>
+    /// Closes every window that opens on the test thread after it was made (a message box, a
+    /// dialog) and keeps the title of each, so code that ends in XtraMessageBox.Show does not
+    /// block a test. It works while that window's own message loop runs.
+    /// </summary>
+    public sealed class DialogCloser : IDisposable
+    {
+        readonly Timer timer = new Timer { Interval = 100 };
+        readonly HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+        public readonly List<string> Closed = new List<string>();
+
+        public DialogCloser()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f)).ToList())
+                {
+                    Closed.Add(f.Text);
+                    f.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
         }
     }
 }
