@@ -76,7 +76,9 @@ namespace talvefen
         public void SetHeader(string picture)
         {
             ExcelWorksheet sheet = this.excel.Workbook.Worksheets.First();
-            using (System.Drawing.Image image = System.Drawing.Image.FromFile(picture))
+            // Read through a stream: the file is opened by the framework, not by GDI+.
+            using (FileStream stream = File.OpenRead(picture))
+            using (System.Drawing.Image image = System.Drawing.Image.FromStream(stream))
             {
                 // A default row is 20 pixels high.
                 sheet.InsertRow(1, image.Height / 20 + 1);
