@@ -74,6 +74,8 @@ namespace Tests
                 var org = new Organization(s) { fname = "Администрация Ивановского сельского поселения", report = 0 };
                 s.Save(org);
                 SOLRILIAGlobal.oXpo.Org = org;
+                // A person of no household first, so People and Farmlist keys differ.
+                s.Save(new People(s) { sname = "Приезжий" });
                 Adres region = db.Place("Респ", "Чувашская", null), town = db.Place("с", "Ивановка", region.guid), town2 = db.Place("д", "Березовка", region.guid);
                 Adres lenina = db.Place("ул", "Ленина", town.guid), mira = db.Place("ул", "Мира", town.guid), sad = db.Place("ул", "Садовая", town2.guid);
                 Book b1 = new Book(s) { num = "1" }, b2 = new Book(s) { num = "2" };
@@ -93,13 +95,15 @@ namespace Tests
                 People old = db.Man(f2, "Петров Пётр Петрович", "Мужской", Today.AddYears(-70).AddDays(-30), true);
                 People olga = db.Man(f2, "Петрова Ольга Петровна", "Женский", Today.AddYears(-19).AddDays(-30));
                 People sidor = db.Man(f10, "Сидоров Сидор Сидорович", "Мужской", Today.AddYears(-30).AddDays(-30), true);
-                db.Man(f10, "Сидорова Дарья Сидоровна", "Женский", Today.AddYears(-8).AddDays(-30));
+                People dasha = db.Man(f10, "Сидорова Дарья Сидоровна", "Женский", Today.AddYears(-8).AddDays(-30));
 
                 s.Save(new Business(s) { p = ivan, itype = 2, organizationt = db.Type("Organization", "Школа", "5"), jobt = db.Type("Job", "Учитель") });
                 s.Save(new Business(s) { p = maria, itype = 2, organizationt = db.Type("Organization", "КФХ Иванова", "6") });
                 s.Save(new Business(s) { p = sidor, itype = 2 });
                 s.Save(new Business(s) { p = old, itype = 3, pensiont = db.Type("Pension", "По старости") });
                 s.Save(new Business(s) { p = old, itype = 2, organizationt = db.Type("Organization", "Сторож ООО Нива", "1") });
+                s.Save(new Business(s) { p = maria, itype = 3, pensiont = db.Type("Pension", "Инвалид 2") });
+                s.Save(new Business(s) { p = dasha, itype = 1, colleget = db.Type("College", "Школа в Ивановке", "2") });
                 s.Save(new Business(s) { p = olga, itype = 1, educationt = db.Type("Education", "Высшее профессиональное", "", "4") });
 
                 s.Save(new Move(s) { p = sidor, itype = 1, date = Today.AddDays(-4), mpurposet = db.Type("Mpurpose", "Работа", "2"), adres = town, housen = "", buildingn = "", flatn = "" });
@@ -158,10 +162,11 @@ namespace Tests
         [Theory]
         [InlineData("001", "Всего: 7", "1|Иванов Иван Иванович|", "Сидоров Сидор", "!Иванов Пётр")]
         [InlineData("002", "2|с Ивановка|2|5", "1|д Березовка|1|2", "|Итого|3|7")]
+        [InlineData("006", "с Ивановка|2|0|5|2|3|1", "Итого|3|0|7|3|4|2", "в другом населенном пункте: 0-16 лет: 1, 17-18 лет: 0", "2 группы: 1, 3 группы: 0")]
         [InlineData("034", "с Ивановка|0|1|0|0|0|0|0|0|0|1|1|1|1|0|5", "Итого|0|1|0|0|0|1|0|0|0|1|2|1|1|0|7")]
         [InlineData("024", "Всего: 4", "Иванов Иван Иванович|", "|Школа|Учитель|", "Петров Пётр Петрович")]
         [InlineData("023", "|Школа (1)", "|Без организации (1)", "Сидоров Сидор Сидорович", "|КФХ Иванова (1)")]
-        [InlineData("026", "|По старости (1)", "1|Петров Пётр Петрович")]
+        [InlineData("026", "|По старости (1)", "2|Петров Пётр Петрович", "|Инвалид 2 (1)")]
         [InlineData("012", "1|1|ул Ленина, д.5|Жилой дом|Частный|60|40|1985", "Всего: 1")]
         [InlineData("015", "|Частный|1|60|40|3")]
         [InlineData("020", "1|Иванов Пётр Иванович", "|Умерло|0", "|Выбыло|1", "!Сидоров")]
@@ -267,11 +272,11 @@ namespace Tests
                 {
                     List<string> rows = Print(dir, form, "025");
                     // Population 5; budget 1 (Школа), farm 1 (КФХ), other 1 (Нива), beyond the
-                    // district 0 and the region 0, jobless 0, housewives 0, pensioners 1, working
-                    // pensioners 1, children 1 (Анна), pupils 0, preschool 0.
-                    Assert.Contains("с Ивановка|5|1|1|1|0|0|0|0|1|1|1|0|0", rows);
+                    // district 0 and the region 0, jobless 0, housewives 0, pensioners 2 (Петров,
+                    // Мария), both working, children 1 (Анна), pupils 0, preschool 0.
+                    Assert.Contains("с Ивановка|5|1|1|1|0|0|0|0|2|2|1|0|0", rows);
                     Assert.Contains("д Березовка|2|0|0|0|0|0|0|0|0|0|1|0|0", rows);
-                    Assert.Contains("Итого|7|1|1|1|0|0|0|0|1|1|2|0|0", rows);
+                    Assert.Contains("Итого|7|1|1|1|0|0|0|0|2|2|2|0|0", rows);
                     form.Close();
                 }
             }

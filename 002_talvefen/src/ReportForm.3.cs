@@ -268,7 +268,7 @@ namespace talvefen
             {
                 // Loads this resident's Business records. Each count below counts the resident
                 // once, however many matching records there are.
-                coll_businesscount = new XPCollection<Business>(sess, new BinaryOperator("p.Oid", f.Oid));
+                coll_businesscount = new XPCollection<Business>(sess, new BinaryOperator("p.Oid", f.p.Oid));
                 // FullYears is taken at the report date. The > -1 check leaves out a birth date
                 // later than that date.
                 if (FullYears(f.p.bdate, date) > -1 && FullYears(f.p.bdate, date) < 17 && coll_businesscount.Count(bb => bb.itype == 1 && bb.colleget != null && bb.colleget.info1 == "2") > 0) countbusiness[0]++;
