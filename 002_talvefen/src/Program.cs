@@ -1,4 +1,9 @@
 using System;
+using System.Configuration;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.Data.Filtering;
 
 namespace talvefen
 {
@@ -7,6 +12,43 @@ namespace talvefen
         [STAThread]
         static void Main()
         {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Start();
+            Application.Run(new Main());
+        }
+
+        /// <summary>
+        /// Everything the program does before its main window: the data layer on both databases of
+        /// talvefen.exe.config (relative to the current folder), their tables created when missing,
+        /// and the organization the reports are printed for.
+        /// </summary>
+        internal static void Start()
+        {
+            SOLRILIAGlobal.oXpo = new cls_Xpo();
+            SOLRILIAGlobal.oXpo.Connection_stringSQL = ConfigurationManager.ConnectionStrings["ConnectionStringSQL"].ConnectionString;
+            SOLRILIAGlobal.oXpo.Connection_stringLocal = ConfigurationManager.ConnectionStrings["ConnectionStringLocal"].ConnectionString;
+
+            // Every persistent class of the program gets its table in both databases. A store opened
+            // with DatabaseAndSchema creates the file, missing tables and missing columns; existing
+            // data stays.
+            Type[] persistent = typeof(Program).Assembly.GetTypes().Where(t => typeof(XPObject).IsAssignableFrom(t)).ToArray();
+            foreach (string conn in new string[] { SOLRILIAGlobal.oXpo.Connection_stringSQL, SOLRILIAGlobal.oXpo.Connection_stringLocal })
+                using (IDataLayer dl = new SimpleDataLayer(XpoDefault.GetConnectionProvider(conn, DevExpress.Xpo.DB.AutoCreateOption.DatabaseAndSchema)))
+                using (Session sess = new Session(dl))
+                    sess.UpdateSchema(persistent);
+
+            using (Session sess = SOLRILIAGlobal.oXpo.Get_Session())
+            {
+                // The organization whose center is set, else the first one, else a new central one.
+                Organization org = sess.FindObject<Organization>(new BinaryOperator("center", true)) ?? sess.FindObject<Organization>(null);
+                if (org == null)
+                {
+                    org = new Organization(sess) { guid = Guid.NewGuid().ToString(), center = true };
+                    sess.Save(org);
+                }
+                SOLRILIAGlobal.oXpo.Org = org;
+            }
         }
     }
 }

@@ -1,4 +1,3 @@
-using SOLRILIA_Module.Classes.DataBaseObjects;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraBars;
@@ -15,7 +14,7 @@ using System.Data.SqlClient;
 using System.Drawing.Text;
 using System.IO;
 using System.Windows.Forms;
-using Attribute = SOLRILIA_Module.Classes.DataBaseObjects.Attribute;
+using Attribute = talvefen.Attribute;
 
 namespace talvefen
 {

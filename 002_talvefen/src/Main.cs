@@ -1,0 +1,148 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+
+namespace talvefen
+{
+    /// <summary>
+    /// The MDI main window. Each menu item opens one screen or runs one service command; the
+    /// progress bar and the text box at the bottom are handed to cls_Kladr.ConvertBase.
+    /// </summary>
+    public partial class Main : XtraForm
+    {
+        private MenuStrip menuStrip1;
+        private ToolStripMenuItem menuService;
+        private PanelControl panelControlStatus;
+        internal ProgressBarControl progressBarControl1;
+        internal TextBox textBox1;
+
+        public Main()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.menuStrip1 = new MenuStrip();
+            this.menuService = new ToolStripMenuItem("Сервис");
+            this.panelControlStatus = new PanelControl();
+            this.progressBarControl1 = new ProgressBarControl();
+            this.textBox1 = new TextBox();
+
+            // Top-level menu, one line per screen, in the order shown.
+            this.menuStrip1.Items.Add(new ToolStripMenuItem("Статистика", null, this.menuStats_Click));
+            this.menuStrip1.Items.Add(this.menuService);
+
+            this.menuService.DropDownItems.Add(new ToolStripMenuItem("Импорт адресов (КЛАДР)", null, this.menuGetStreetsTable_Click));
+            this.menuService.DropDownItems.Add(new ToolStripMenuItem("Конвертация старой базы", null, this.menuConvertBase_Click));
+            this.menuService.DropDownItems.Add(new ToolStripMenuItem("Импорт регионов (ФИАС)", null, this.menuGetRegionTable_Click));
+            this.menuService.DropDownItems.Add(new ToolStripMenuItem("Отметить проживающих", null, this.menuSetResidents_Click));
+            this.menuService.DropDownItems.Add(new ToolStripMenuItem("Связать книги с населенными пунктами", null, this.menuFillBookAdres_Click));
+
+            this.progressBarControl1.Dock = DockStyle.Fill;
+            this.textBox1.Dock = DockStyle.Right;
+            this.textBox1.Width = 300;
+            this.panelControlStatus.Dock = DockStyle.Bottom;
+            this.panelControlStatus.Height = 24;
+            this.panelControlStatus.Controls.Add(this.progressBarControl1);
+            this.panelControlStatus.Controls.Add(this.textBox1);
+
+            this.IsMdiContainer = true;
+            this.MainMenuStrip = this.menuStrip1;
+            this.Controls.Add(this.panelControlStatus);
+            this.Controls.Add(this.menuStrip1);
+            this.ClientSize = new System.Drawing.Size(1024, 700);
+            this.Text = "Похозяйственная книга";
+            this.WindowState = FormWindowState.Maximized;
+        }
+
+        private void menuStats_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Stats wnd = new Stats();
+                wnd.MdiParent = this;
+                wnd.Show();
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
+                         {1}", ex.Message, ex.StackTrace));
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+
+        private void menuGetStreetsTable_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                new cls_Kladr().GetStreetsTable();
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
+                         {1}", ex.Message, ex.StackTrace));
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+
+        private void menuConvertBase_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                new cls_Kladr().ConvertBase(progressBarControl1, textBox1);
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
+                         {1}", ex.Message, ex.StackTrace));
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+
+        private void menuGetRegionTable_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                new cls_Kladr().GetRegionTable();
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
+                         {1}", ex.Message, ex.StackTrace));
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+
+        private void menuSetResidents_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                new cls_Kladr().SetResidents();
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
+                         {1}", ex.Message, ex.StackTrace));
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+
+        private void menuFillBookAdres_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (Session sess = SOLRILIAGlobal.oXpo.Get_Session())
+                    new cls_Kladr().FillBookAdres(sess);
+                XtraMessageBox.Show("OK");
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
+                         {1}", ex.Message, ex.StackTrace));
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+    }
+}
