@@ -66,7 +66,7 @@ namespace Tests
                     if (town != null)
                         Field<ComboBoxEdit>(form, "comboTown").EditValue = new ComboBoxItem(s.FindObject<Adres>(new DevExpress.Data.Filtering.BinaryOperator("guid", town)).Oid, town);
                     TreeList tree = Field<TreeList>(form, "treeListCategory");
-                    tree.SetFocusedNode(tree.Nodes[0].Nodes[code - 1]);
+                    tree.SetFocusedNode((DevExpress.XtraTreeList.Nodes.TreeListNode)tree.Nodes[0].Nodes[code - 1]);
 
                     DataTable dt = form.FillDataTable();
                     Assert.Equal(expected, string.Join("|", dt.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray))));
