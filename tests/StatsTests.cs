@@ -74,6 +74,30 @@ namespace Tests
             }
         }
 
+        [Theory]
+        [InlineData(1, 1, "name", "people")]
+        [InlineData(3, 0, "age", "people")]
+        [InlineData(3, 2, "age", "female")]
+        public void Stats_PieShowsTheColumnPickedInTheRadioGroup(int code, int picked, string argument, string value)
+        {
+            using (new TempFolder())
+            {
+                Program.Start();
+                using (Session s = SOLRILIAGlobal.oXpo.Get_Session())
+                    Fill(s);
+                using (Stats form = new Stats())
+                {
+                    form.Show();
+                    TreeList tree = Field<TreeList>(form, "treeListCategory");
+                    tree.SetFocusedNode((DevExpress.XtraTreeList.Nodes.TreeListNode)tree.Nodes[0].Nodes[code - 1]);
+                    Field<RadioGroup>(form, "radioGroup1").SelectedIndex = picked;
+
+                    DevExpress.XtraCharts.Series pie = Field<DevExpress.XtraCharts.ChartControl>(form, "chartControl2").Series.Single();
+                    Assert.Equal(new[] { argument, value }, new[] { pie.ArgumentDataMember, pie.ValueDataMembers.Single() });
+                }
+            }
+        }
+
         [Fact]
         public void FillBookAdres_LinksEachBookToTheTownsOfItsFarmsOnce()
         {
