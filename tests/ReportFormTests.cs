@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Xpo;
-using DevExpress.Xpo.DB;
 using DevExpress.XtraEditors;
 using OfficeOpenXml;
 using talvefen;
@@ -16,11 +15,6 @@ namespace Tests
     {
         static readonly string Templates = Path.Combine(Path.GetDirectoryName(typeof(ReportFormTests).Assembly.Location), "Templates");
         static readonly int Year = DateTime.Now.Year;
-
-        static Session Open(string file)
-        {
-            return new Session(new SimpleDataLayer(XpoDefault.GetConnectionProvider("XpoProvider=SQLite;Data Source=" + file, AutoCreateOption.DatabaseAndSchema)));
-        }
 
         static TypeSpr Type(Session s, string type, string name, string info1 = "", string info2 = "")
         {
@@ -37,27 +31,23 @@ namespace Tests
         }
 
         /// <summary>
-        /// A temporary folder with the shipped templates and two databases: the household of
-        /// Иванов Иван Иванович (head), his wife and a son removed in 2020, with land, cattle,
+        /// The program's start in a temporary folder with the shipped templates, then the household
+        /// of Иванов Иван Иванович (head), his wife and a son removed in 2020, with land, cattle,
         /// a tractor, a house and his arrival from Петровка. Returns the head's Farmlist Oid.
         /// </summary>
-        static int Household(TempFolder dir, bool resident = true)
+        static int Household(TempFolder dir)
         {
             Directory.CreateDirectory(dir["Templates"]);
             foreach (string f in Directory.GetFiles(Templates)) File.Copy(f, Path.Combine(dir["Templates"], Path.GetFileName(f)));
-            SOLRILIAGlobal.oXpo = new cls_Xpo { Connection_stringSQL = "XpoProvider=SQLite;Data Source=" + dir["talvefen.s3db"], Connection_stringLocal = "XpoProvider=SQLite;Data Source=" + dir["talvefen_local.s3db"] };
-            using (Session s = Open(dir["talvefen_local.s3db"]))
+            Program.Start();
+            using (Session s = SOLRILIAGlobal.oXpo.Get_Session())
             {
-                s.UpdateSchema(typeof(set_LocalSettings));
-                s.Save(new set_LocalSettings(s) { Name = "report_resident", Value1 = resident.ToString() });
-            }
-            using (Session s = Open(dir["talvefen.s3db"]))
-            {
-                s.UpdateSchema(typeof(Organization), typeof(TypeSpr), typeof(Adres), typeof(Book), typeof(Farmbase), typeof(People), typeof(Farmlist), typeof(Document),
-                    typeof(House), typeof(Section), typeof(SRight), typeof(Land), typeof(Cattle), typeof(Vehicle), typeof(Move), typeof(Business), typeof(Building));
-                var org = new Organization(s) { fname = "Администрация Ивановского сельского поселения", headpost = "Глава поселения", headname = "Сидоров С.С.", report = 4 };
+                var org = s.GetObjectByKey<Organization>(SOLRILIAGlobal.oXpo.Org.Oid);
+                org.fname = "Администрация Ивановского сельского поселения";
+                org.headpost = "Глава поселения";
+                org.headname = "Сидоров С.С.";
+                org.report = 4;
                 s.Save(org);
-                SOLRILIAGlobal.oXpo.Org = org;
 
                 Adres region = Place(s, 1, "Респ", "Чувашская", null, "Чувашская Респ");
                 Adres town = Place(s, 6, "с", "Ивановка", region.guid, "Чувашская Респ, с Ивановка");
@@ -111,7 +101,8 @@ namespace Tests
         static ReportForm Show(int fl)
         {
             var form = new ReportForm(fl, 0);
-            form.Show();
+            using (new DialogCloser())
+                form.Show();
             Application.DoEvents();
             return form;
         }
@@ -155,7 +146,7 @@ namespace Tests
                 Assert.Contains("№ 6", all);
                 Assert.Contains("Всего: 3 чел.", all);
                 Assert.Equal("7", Field<TextEdit>(form, "txtNum").Text);
-                using (Session s = Open(dir["talvefen.s3db"]))
+                using (Session s = SOLRILIAGlobal.oXpo.Get_Session())
                     Assert.Equal(6, s.GetObjectByKey<Organization>(SOLRILIAGlobal.oXpo.Org.Oid).report);
                 form.Close();
             }

@@ -49,6 +49,11 @@ namespace talvefen
                 }
                 SOLRILIAGlobal.oXpo.Org = org;
             }
+
+            // ReportForm reads "Исключить выбывших" from the local setting report_resident; it starts checked.
+            using (Session local = SOLRILIAGlobal.oXpo.Get_SessionLocal())
+                if (local.FindObject<set_LocalSettings>(new BinaryOperator("Name", "report_resident")) == null)
+                    local.Save(new set_LocalSettings(local) { g_id = Guid.NewGuid().ToString(), Name = "report_resident", Value1 = true.ToString() });
         }
     }
 }
