@@ -60,20 +60,10 @@ namespace Tests
         {
             Directory.CreateDirectory(dir["Templates"]);
             foreach (string f in Directory.GetFiles(Templates)) File.Copy(f, Path.Combine(dir["Templates"], Path.GetFileName(f)));
-            SOLRILIAGlobal.oXpo = new cls_Xpo { Connection_stringSQL = "XpoProvider=SQLite;Data Source=" + dir["talvefen.s3db"], Connection_stringLocal = "XpoProvider=SQLite;Data Source=" + dir["talvefen_local.s3db"] };
-            using (var s = new Session(new SimpleDataLayer(XpoDefault.GetConnectionProvider(SOLRILIAGlobal.oXpo.Connection_stringLocal, AutoCreateOption.DatabaseAndSchema))))
-            {
-                s.UpdateSchema(typeof(set_LocalSettings));
-                s.Save(new set_LocalSettings(s) { Name = "report_resident", Value1 = "True" });
-            }
-            var db = new Db { s = new Session(new SimpleDataLayer(XpoDefault.GetConnectionProvider(SOLRILIAGlobal.oXpo.Connection_stringSQL, AutoCreateOption.DatabaseAndSchema))) };
+            Program.Start();
+            var db = new Db { s = SOLRILIAGlobal.oXpo.Get_Session() };
             using (Session s = db.s)
             {
-                s.UpdateSchema(typeof(Organization), typeof(TypeSpr), typeof(Adres), typeof(Book), typeof(BookAdres), typeof(Farmbase), typeof(People), typeof(Farmlist), typeof(Document),
-                    typeof(House), typeof(Section), typeof(Cattle), typeof(Vehicle), typeof(Move), typeof(Business), typeof(Military), typeof(Mobilization));
-                var org = new Organization(s) { fname = "Администрация Ивановского сельского поселения", report = 0 };
-                s.Save(org);
-                SOLRILIAGlobal.oXpo.Org = org;
                 // A person of no household first, so People and Farmlist keys differ.
                 s.Save(new People(s) { sname = "Приезжий" });
                 Adres region = db.Place("Респ", "Чувашская", null), town = db.Place("с", "Ивановка", region.guid), town2 = db.Place("д", "Березовка", region.guid);
@@ -159,6 +149,24 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void MainMenuReports_OpensTheListsAlone()
+        {
+            using (var dir = new TempFolder())
+            {
+                Village(dir);
+                using (var main = new Main())
+                using (var closer = new DialogCloser())
+                {
+                    main.Show();
+                    main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(x => x.Text == "Отчёты").PerformClick();
+                    // No error box: the lists need no household.
+                    Assert.Equal(new[] { "Печать отчета" }, closer.Closed);
+                    main.Close();
+                }
+            }
+        }
+
         [Theory]
         [InlineData("001", "Всего: 7", "1|Иванов Иван Иванович|", "Сидоров Сидор", "!Иванов Пётр")]
         [InlineData("002", "2|с Ивановка|2|5", "1|д Березовка|1|2", "|Итого|3|7")]
@@ -188,6 +196,7 @@ namespace Tests
                     foreach (string e in expected)
                         if (e.StartsWith("!")) Assert.DoesNotContain(rows, r => r.Contains(e.Substring(1)));
                         else Assert.Contains(rows, r => r.Contains(e));
+                    if (code == "019") Assert.Contains("за период с " + Today.AddDays(-14).ToShortDateString() + " по " + Today.ToShortDateString(), rows);
                     form.Close();
                 }
             }

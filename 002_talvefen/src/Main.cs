@@ -32,6 +32,7 @@ namespace talvefen
 
             // Top-level menu, one line per screen, in the order shown.
             this.menuStrip1.Items.Add(new ToolStripMenuItem("Статистика", null, this.menuStats_Click));
+            this.menuStrip1.Items.Add(new ToolStripMenuItem("Отчёты", null, this.menuReports_Click));
             this.menuStrip1.Items.Add(this.menuService);
 
             this.menuService.DropDownItems.Add(new ToolStripMenuItem("Импорт адресов (КЛАДР)", null, this.menuGetStreetsTable_Click));
@@ -64,6 +65,24 @@ namespace talvefen
                 Stats wnd = new Stats();
                 wnd.MdiParent = this;
                 wnd.Show();
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
+                         {1}", ex.Message, ex.StackTrace));
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The population lists (ReportForm in mode 1), modal: "Закрыть" ends it.
+        /// </summary>
+        private void menuReports_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (ReportForm wnd = new ReportForm(-1, 1))
+                    wnd.ShowDialog(this);
             }
             catch (Exception ex)
             {

@@ -24,6 +24,8 @@ namespace talvefen
             cr_book = place[0];
             cr_town = place[1];
             cr_street = place[2];
+            // "с" starts the movement lists; the tag date2 prints it.
+            date2 = dateTop2.DateTime.Date;
             // Registered by the report date.
             cr_date = new GroupOperator(GroupOperatorType.Or, new NullOperator("date1"), new BetweenOperator("date1", new DateTime(1900, 1, 1), date));
             CriteriaOperator cr_place = new GroupOperator(GroupOperatorType.And, cr_book, cr_town, cr_street);
@@ -261,7 +263,7 @@ namespace talvefen
                 case "020":
                     // Arrivals (departures) between "с" and the report date: №, name, birth date,
                     // date, from (to) where, purpose; table 1 the births (deaths) and the others.
-                    coll_move = new XPCollection<Move>(sess, new BetweenOperator("date", dateTop2.DateTime.Date, date));
+                    coll_move = new XPCollection<Move>(sess, new BetweenOperator("date", date2, date));
                     bool arrivals = code == "019";
                     foreach (Move m in coll_move.Where(arrivals ? new Func<Move, bool>(sl.IsArrival) : sl.IsDeparture).Where(IsSelectedPersonMove).OrderBy(arrivals ? new Func<Move, string>(sl.ArrivalPersonName) : sl.DeparturePersonName))
                         dt.Rows.Add(++n, m.p.ToString(), DateText(m.p.bdate), DateText(m.date), m.GetAdres(), m.mpurposet?.ToString());
@@ -439,14 +441,14 @@ namespace talvefen
         }
 
         /// <summary>
-        /// The "Возраст от / до" and "Пол" filters; an empty field narrows nothing.
+        /// The "Возраст от / до" and "Пол" filters as shown; an empty field narrows nothing.
         /// </summary>
         private bool InAgeAndSex(Farmlist fl)
         {
             int age = Age(fl.p);
             int from, to;
             return (!int.TryParse(textAge1.Text, out from) || age >= from) && (!int.TryParse(textAge2.Text, out to) || age <= to)
-                && (comboSex.EditValue == null || comboSex.EditValue.ToString() == "" || fl.p.sex == comboSex.EditValue.ToString());
+                && (comboSex.Text == "" || fl.p.sex == comboSex.Text);
         }
 
         private void PeopleRows(DataTable dt, IEnumerable<Farmlist> fls)

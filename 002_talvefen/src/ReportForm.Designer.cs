@@ -261,7 +261,7 @@ namespace talvefen
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(12, 177);
+            this.btnCancel.Location = new System.Drawing.Point(12, 455);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(110, 23);
             this.btnCancel.TabIndex = 11;
@@ -269,7 +269,7 @@ namespace talvefen
             // 
             // btnPrintNew
             // 
-            this.btnPrintNew.Location = new System.Drawing.Point(128, 177);
+            this.btnPrintNew.Location = new System.Drawing.Point(128, 455);
             this.btnPrintNew.Name = "btnPrintNew";
             this.btnPrintNew.Size = new System.Drawing.Size(184, 23);
             this.btnPrintNew.TabIndex = 6;
@@ -278,7 +278,7 @@ namespace talvefen
             // 
             // btnHeader
             // 
-            this.btnHeader.Location = new System.Drawing.Point(318, 177);
+            this.btnHeader.Location = new System.Drawing.Point(318, 455);
             this.btnHeader.Name = "btnHeader";
             this.btnHeader.Size = new System.Drawing.Size(186, 23);
             this.btnHeader.TabIndex = 7;
@@ -343,7 +343,7 @@ namespace talvefen
             // 
             // labelControl7
             // 
-            this.labelControl7.Location = new System.Drawing.Point(25, 29);
+            this.labelControl7.Location = new System.Drawing.Point(25, 51);
             this.labelControl7.Name = "labelControl7";
             this.labelControl7.Size = new System.Drawing.Size(24, 13);
             this.labelControl7.TabIndex = 7;
@@ -351,7 +351,7 @@ namespace talvefen
             // 
             // comboStreet
             // 
-            this.comboStreet.Location = new System.Drawing.Point(55, 26);
+            this.comboStreet.Location = new System.Drawing.Point(55, 48);
             this.comboStreet.Name = "comboStreet";
             this.comboStreet.Properties.AutoComplete = false;
             this.comboStreet.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -364,7 +364,7 @@ namespace talvefen
             // 
             // labelControl4
             // 
-            this.labelControl4.Location = new System.Drawing.Point(445, 68);
+            this.labelControl4.Location = new System.Drawing.Point(300, 73);
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Size = new System.Drawing.Size(73, 13);
             this.labelControl4.TabIndex = 2;
@@ -372,7 +372,7 @@ namespace talvefen
             // 
             // labelControl5
             // 
-            this.labelControl5.Location = new System.Drawing.Point(45, 8);
+            this.labelControl5.Location = new System.Drawing.Point(45, 73);
             this.labelControl5.Name = "labelControl5";
             this.labelControl5.Size = new System.Drawing.Size(4, 13);
             this.labelControl5.TabIndex = 0;
@@ -395,7 +395,7 @@ namespace talvefen
             // dateTop2
             // 
             this.dateTop2.EditValue = null;
-            this.dateTop2.Location = new System.Drawing.Point(55, 48);
+            this.dateTop2.Location = new System.Drawing.Point(55, 70);
             this.dateTop2.Name = "dateTop2";
             this.dateTop2.Properties.CalendarTimeProperties.CalendarView = DevExpress.XtraEditors.Repository.CalendarView.Vista;
             this.dateTop2.Properties.CalendarTimeProperties.ShowToday = false;
@@ -407,7 +407,7 @@ namespace talvefen
             // 
             // labelControl6
             // 
-            this.labelControl6.Location = new System.Drawing.Point(27, 50);
+            this.labelControl6.Location = new System.Drawing.Point(27, 29);
             this.labelControl6.Name = "labelControl6";
             this.labelControl6.Size = new System.Drawing.Size(22, 13);
             this.labelControl6.TabIndex = 3;
@@ -415,7 +415,7 @@ namespace talvefen
             // 
             // comboTown
             // 
-            this.comboTown.Location = new System.Drawing.Point(55, 5);
+            this.comboTown.Location = new System.Drawing.Point(55, 26);
             this.comboTown.Name = "comboTown";
             this.comboTown.Properties.AutoComplete = false;
             this.comboTown.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {

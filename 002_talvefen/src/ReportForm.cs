@@ -123,6 +123,9 @@ namespace talvefen
                         else
                         {
                             panelControl1.Visible = false;
+                            // The report date goes beside "по состоянию на" among the list filters.
+                            panelControl3.Controls.Add(dateTop);
+                            dateTop.Location = new System.Drawing.Point(labelControl4.Right + 6, dateTop2.Top);
 
                             List<ComboBoxItem> listtown = new List<ComboBoxItem>();
                             List<ComboBoxItem> liststreet = new List<ComboBoxItem>();
