@@ -25,20 +25,13 @@ namespace Tests
 
         static Session Sess() => SOLRILIAGlobal.oXpo.Get_Session("", true);
 
-        /// <summary>The program's start on a fresh database in the test's folder, the licence row set to date.</summary>
+        /// <summary>The program's start on a fresh database in the test's folder; its licence row then gets the given date.</summary>
         static void Start(DateTime licence)
         {
-            // TEMPORARY until START lands: then Program.Start() does this.
-            SOLRILIAGlobal.oXpo = new cls_Xpo { Connection_stringSQL = "XpoProvider=SQLite;Data Source=talvefen.s3db", Connection_stringLocal = "XpoProvider=SQLite;Data Source=talvefen_local.s3db" };
-            foreach (string conn in new[] { SOLRILIAGlobal.oXpo.Connection_stringSQL, SOLRILIAGlobal.oXpo.Connection_stringLocal })
-                using (var s = new Session(new SimpleDataLayer(XpoDefault.GetConnectionProvider(conn, DevExpress.Xpo.DB.AutoCreateOption.DatabaseAndSchema))))
-                    s.UpdateSchema(typeof(Farms).Assembly.GetTypes().Where(t => typeof(XPObject).IsAssignableFrom(t)).ToArray());
-            using (Session s = Sess())
-                SOLRILIAGlobal.oXpo.Org = Add(s, new Organization(s) { center = true });
+            Program.Start();
             using (Session s = Sess())
             {
-                if (s.FindObject<set_BaseStructure>(null) == null) new cls_zelvrfunc(s).SetBaseStructure();
-                set_License l = s.FindObject<set_License>(null) ?? new set_License(s);
+                set_License l = s.FindObject<set_License>(null);
                 l.date = licence;
                 s.Save(l);
             }

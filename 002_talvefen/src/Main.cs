@@ -33,6 +33,9 @@ namespace talvefen
             // Top-level menu, one line per screen, in the order shown.
             this.menuStrip1.Items.Add(new ToolStripMenuItem("Статистика", null, this.menuStats_Click));
             this.menuStrip1.Items.Add(new ToolStripMenuItem("Отчёты", null, this.menuReports_Click));
+            this.menuStrip1.Items.Add(new ToolStripMenuItem("Хозяйства", null, this.menuFarms_Click));
+            this.menuStrip1.Items.Add(new ToolStripMenuItem("Справочники", null, this.menuClearTypeSpr_Click));
+            this.menuStrip1.Items.Add(new ToolStripMenuItem("Организация", null, this.menuOrganization_Click));
             this.menuStrip1.Items.Add(this.menuService);
 
             this.menuService.DropDownItems.Add(new ToolStripMenuItem("Импорт адресов (КЛАДР)", null, this.menuGetStreetsTable_Click));
@@ -56,6 +59,33 @@ namespace talvefen
             this.ClientSize = new System.Drawing.Size(1024, 700);
             this.Text = "Похозяйственная книга";
             this.WindowState = FormWindowState.Maximized;
+        }
+
+        private void menuFarms_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Farms wnd = new Farms();
+                wnd.MdiParent = this;
+                wnd.Show();
+            }
+            catch (Exception ex)
+            {
+                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
+                         {1}", ex.Message, ex.StackTrace));
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+
+        private void menuClearTypeSpr_Click(object sender, EventArgs e)
+        {
+            // ClearTypeSpr opens a household inside this window through its Owner.
+            new ClearTypeSpr().ShowDialog(this);
+        }
+
+        private void menuOrganization_Click(object sender, EventArgs e)
+        {
+            new Catalog("Organization.-1").ShowDialog(this);
         }
 
         private void menuStats_Click(object sender, EventArgs e)

@@ -48,6 +48,13 @@ namespace talvefen
                     sess.Save(org);
                 }
                 SOLRILIAGlobal.oXpo.Org = org;
+
+                // The reference map that deletes, merges, combos and catalogs read, when empty.
+                if (sess.FindObject<set_BaseStructure>(null) == null)
+                    new cls_zelvrfunc(sess).SetBaseStructure();
+                // A fresh database is unregistered: one licence row with no date.
+                if (sess.FindObject<set_License>(null) == null)
+                    sess.Save(new set_License(sess));
             }
 
             // ReportForm reads "Исключить выбывших" from the local setting report_resident; it starts checked.
