@@ -294,6 +294,20 @@ namespace DevExpress.XtraEditors
             if (!syncing)
                 EditValue = Value.Date;
         }
+        // A blank editor takes the date picked in the calendar, or the one typed, even when it is
+        // the date the picker already holds.
+        protected override void OnCloseUp(EventArgs eventargs)
+        {
+            base.OnCloseUp(eventargs);
+            if (editValue == null)
+                EditValue = Value.Date;
+        }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (editValue == null && (char.IsDigit((char)e.KeyValue) || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down))
+                EditValue = Value.Date;
+            base.OnKeyDown(e);
+        }
     }
 
     /// <summary>EditValue is a bool (false at first) kept equal to Checked.</summary>

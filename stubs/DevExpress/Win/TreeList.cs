@@ -99,6 +99,14 @@ namespace DevExpress.XtraTreeList
             Focus(e.Node as TreeListNode);
         }
 
+        // The node under the mouse is focused on the press, so that Click sees it focused.
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (GetNodeAt(e.Location) is TreeListNode node)
+                SelectedNode = node;
+            base.OnMouseDown(e);
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
