@@ -294,17 +294,18 @@ namespace DevExpress.XtraEditors
             if (!syncing)
                 EditValue = Value.Date;
         }
-        // A blank editor takes the date picked in the calendar, or the one typed, even when it is
-        // the date the picker already holds.
+        // A blank editor (no date, or one it cannot show such as DateTime.MinValue) takes the date
+        // picked in the calendar, or the one typed, even when it is the date the picker holds.
+        bool Blank => !(editValue is DateTime d && d >= MinDate && d <= MaxDate);
         protected override void OnCloseUp(EventArgs eventargs)
         {
             base.OnCloseUp(eventargs);
-            if (editValue == null)
+            if (Blank)
                 EditValue = Value.Date;
         }
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (editValue == null && (char.IsDigit((char)e.KeyValue) || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down))
+            if (Blank && (char.IsDigit((char)e.KeyValue) || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down))
                 EditValue = Value.Date;
             base.OnKeyDown(e);
         }
