@@ -12,4 +12,5 @@ if [ -n "$need" ]; then
 fi
 dotnet build Program.sln -c Release
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Tests.dll -noshadow -parallel none
+MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Tests.dll -noshadow -parallel none -xml tests/bin/results.xml
+python3 -c "import xml.etree.ElementTree as E; a = E.parse('tests/bin/results.xml').getroot().find('assembly'); print(a.get('passed') + ' passed, ' + a.get('failed') + ' failed, ' + a.get('skipped') + ' skipped')"
