@@ -47,20 +47,11 @@ namespace Tests
         /// </summary>
         static List<Form> Answer(Action call, Action<Form> answer)
         {
-            var seen = new List<Form>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            using (var closer = new DialogCloser(answer))
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !seen.Contains(f)).ToList())
-                {
-                    seen.Add(f);
-                    answer(f);
-                }
-            };
-            timer.Start();
-            try { call(); }
-            finally { timer.Dispose(); }
-            return seen;
+                call();
+                return closer.Shown;
+            }
         }
 
         [Fact]

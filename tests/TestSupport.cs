@@ -52,24 +52,26 @@ namespace Tests
     }
 
     /// <summary>
-    /// Closes every window that opens on the test thread after it was made (a message box, a
-    /// dialog) and keeps the title of each, so code that ends in XtraMessageBox.Show does not
-    /// block a test. It works while that window's own message loop runs.
+    /// Hands every modal window that opens on the test thread after it was made (a message box, a
+    /// dialog) once to answer, which closes it (by default it just closes), and keeps each, so code
+    /// that ends in XtraMessageBox.Show does not block a test. It works while that window's own
+    /// message loop runs.
     /// </summary>
     public sealed class DialogCloser : IDisposable
     {
-        readonly Timer timer = new Timer { Interval = 100 };
+        readonly Timer timer = new Timer { Interval = 50 };
         readonly HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-        public readonly List<string> Closed = new List<string>();
+        public readonly List<Form> Shown = new List<Form>();
+        public IEnumerable<string> Closed => Shown.Select(f => f.Text);
 
-        public DialogCloser()
+        public DialogCloser(Action<Form> answer = null)
         {
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f)).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f) && !Shown.Contains(f)).ToList())
                 {
-                    Closed.Add(f.Text);
-                    f.Close();
+                    Shown.Add(f);
+                    (answer ?? (x => x.Close()))(f);
                 }
             };
             timer.Start();
