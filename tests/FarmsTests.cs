@@ -23,6 +23,9 @@ namespace Tests
         static void Handle(object form, string handler, object sender = null) =>
             form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { sender, EventArgs.Empty });
 
+        /// <summary>Loads a form as showing it would, through its Load handlers.</summary>
+        static void Load(Form form) => typeof(Form).GetMethod("OnLoad", Any).Invoke(form, new object[] { EventArgs.Empty });
+
         static Session Sess() => SOLRILIAGlobal.oXpo.Get_Session("", true);
 
         /// <summary>The program's start on a fresh database in the test's folder; its licence row then gets the given date.</summary>
@@ -149,14 +152,14 @@ namespace Tests
                 Func<XtraForm, int> id = f => (int)type.GetProperty("Id").GetValue(f);
 
                 XtraForm cancelled = make();
-                Handle(cancelled, editor + "_Load");
+                Load(cancelled);
                 Assert.True(id(cancelled) > 0);
                 Handle(cancelled, "btnCancel_Click");
                 using (Session s = Sess())
                     Assert.Null(s.GetObjectByKey(main, id(cancelled)));
 
                 XtraForm form = make();
-                Handle(form, editor + "_Load");
+                Load(form);
                 var expected = new List<Tuple<string, object>>();
                 foreach (Control c in new cls_zelvrfunc(null).GetFormControls(form).Where(c => c.Tag != null && !(c is SimpleButton)))
                 {

@@ -218,7 +218,7 @@ namespace talvefen
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Tag = "Book";
             this.Text = "Редактирование книги";
-            this.Load += new System.EventHandler(this.EditBook_Load);
+            this.Load += new System.EventHandler(this.EditObject_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.panelControl1.PerformLayout();

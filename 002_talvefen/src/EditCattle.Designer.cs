@@ -175,7 +175,7 @@ namespace talvefen
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Tag = "Cattle";
             this.Text = "Редактирование поголовья скота";
-            this.Load += new System.EventHandler(this.EditCattle_Load);
+            this.Load += new System.EventHandler(this.EditObject_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.panelControl1.PerformLayout();

@@ -260,7 +260,7 @@ namespace talvefen
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Tag = "Farmbase";
             this.Text = "Редактирование хозяйства";
-            this.Load += new System.EventHandler(this.EditFarm_Load);
+            this.Load += new System.EventHandler(this.EditObject_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.panelControl1.PerformLayout();

@@ -495,7 +495,7 @@ namespace talvefen
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Tag = "House";
             this.Text = "Редактирование жилого фонда";
-            this.Load += new System.EventHandler(this.EditHouse_Load);
+            this.Load += new System.EventHandler(this.EditObject_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.panelControl1.PerformLayout();

@@ -1,102 +1,20 @@
 using System;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using DevExpress.Xpo;
 
 namespace talvefen
 {
-    public partial class EditHouse : XtraForm
+    public partial class EditHouse : EditObject<House>
     {
-        private int _Id;
         private int _Farm;
-        private bool _New;
-        public EditHouse(int id, int farm)
+        public EditHouse(int id, int farm) : base(id)
         {
             InitializeComponent();
-            this.DialogResult = DialogResult.Cancel;
-            this._Id = id;
             this._Farm = farm;
-            this._New = id == -1 ? true : false;
         }
-        public int Id
-        { get { return _Id; }
-        }
-        private void EditHouse_Load(object sender, EventArgs e)
+        protected override int ComboId { get { return _Farm; } }
+        protected override void InitNew(House o, Session session)
         {
-            try
-            {
-                using (Session session = SOLRILIAGlobal.oXpo.Get_Session(""))
-                {
-                    // A new House is saved at once, so the fields below bind to a stored row;
-                    // Cancel deletes it again.
-                    if (_New)
-                    {
-                        House o = new House(session);
-                        o.guid = Guid.NewGuid().ToString();
-                        o.farm = session.GetObjectByKey<Farmbase>(_Farm);
-                        o.housen = "";
-                        o.buildingn = "";
-                        o.flatn = "";
-                        session.Save(o);
-                        this._Id = o.Oid;
-                    }
-                    cls_zelvrfunc func = new cls_zelvrfunc(session);
-                    func.FormFillCombo(this, _Farm);
-                    func.FormSetValues(this, new int[] { _Id });
-                    session.Disconnect();
-                }
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
-                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
-        }
-        private void Combo_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
-        {
-            // Button 1 opens the catalog of the combo's field.
-            if (e.Button.Index == 1)
-                new cls_zelvrfunc(null).ComboClick(this, (ComboBoxEdit)sender);
-        }
-        private void simpleButtonSave_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                using (Session session = SOLRILIAGlobal.oXpo.Get_Session(""))
-                {
-                    new cls_zelvrfunc(session).FormGetValues(this, new int[] { _Id });
-                    this.DialogResult = DialogResult.OK;
-                    session.Disconnect();
-                }
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
-                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
-            this.Close();
-        }
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            if (_New)
-            {
-                try
-                {
-                    using (Session session = SOLRILIAGlobal.oXpo.Get_Session(""))
-                    {
-                        session.Delete(session.GetObjectByKey<House>(_Id));
-                        session.PurgeDeletedObjects();
-                    }
-                }
-                catch (Exception ex)
-                {
-                    SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
-                         {1}", ex.Message, ex.StackTrace));
-                    XtraMessageBox.Show(ex.Message);
-                }
-            }
+            o.farm = session.GetObjectByKey<Farmbase>(_Farm);
         }
     }
 }

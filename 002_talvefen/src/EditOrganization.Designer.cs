@@ -513,7 +513,7 @@ namespace talvefen
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Tag = "Organization";
             this.Text = "Редактирование организации";
-            this.Load += new System.EventHandler(this.EditOrganization_Load);
+            this.Load += new System.EventHandler(this.EditObject_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.panelControl1.PerformLayout();
