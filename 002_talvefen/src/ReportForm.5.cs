@@ -161,8 +161,7 @@ namespace talvefen
         /// </summary>
         private void AddPeople(DataSet ds, IEnumerable<Farmlist> fls)
         {
-            DataTable dt = ds.Tables.Add();
-            AddColumns(dt, 6);
+            DataTable dt = NewTable(ds, 6);
             foreach (Farmlist fl in fls.OrderByDescending(x => x.head).ThenBy(x => x.Oid))
                 dt.Rows.Add(dt.Rows.Count + 1, fl.p.ToString(), fl.headt == null ? (fl.head ? "Глава" : "") : fl.headt.ToString(), DateText(fl.p.bdate), DateText(fl.date1), DateText(fl.date2));
             while (dt.Rows.Count < certificateRows) dt.Rows.Add(dt.Rows.Count + 1);
@@ -173,8 +172,7 @@ namespace talvefen
         /// </summary>
         private void AddLand(DataSet ds, Session sess)
         {
-            DataTable dt = ds.Tables.Add();
-            AddColumns(dt, 6);
+            DataTable dt = NewTable(ds, 6);
             foreach (Section s in coll_section)
                 dt.Rows.Add(dt.Rows.Count + 1, s.sectiont == null ? "Земельный участок" : s.sectiont.ToString(), s.knum, s.categoryt?.ToString(), s.aarea,
                     string.Join("; ", new XPCollection<SRight>(sess, new BinaryOperator("section.Oid", s.Oid)).Select(x => x.rightt + (x.p == null ? "" : " - " + x.p))));
@@ -186,8 +184,7 @@ namespace talvefen
         /// </summary>
         private void AddCattle(DataSet ds, Session sess)
         {
-            DataTable dt = ds.Tables.Add();
-            AddColumns(dt, 8);
+            DataTable dt = NewTable(ds, 8);
             XPCollection<TypeSpr> types = new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "Cattle"));
             // Groups sort by code length, then code, so "2" comes before "10".
             foreach (TypeSpr cat in new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "CattleCategory")).OrderBy(x => x.info1.Length).ThenBy(x => x.info1))
@@ -209,8 +206,7 @@ namespace talvefen
         /// </summary>
         private void AddVehicles(DataSet ds, Session sess, Farmbase farm)
         {
-            DataTable dt = ds.Tables.Add();
-            AddColumns(dt, 5);
+            DataTable dt = NewTable(ds, 5);
             VehicleYearScope held = new VehicleYearScope { i = 0, scope = new ReportScope { sess = sess, form = this } };
             coll_vehicle = new XPCollection<Vehicle>(sess, new BinaryOperator("farm.Oid", farm.Oid));
             foreach (Vehicle v in coll_vehicle.Where(held.WasRegisteredYearsAgo).OrderBy(StaticLambdas.Instance.VehicleTypeName))
