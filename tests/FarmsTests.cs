@@ -244,43 +244,114 @@ namespace Tests
             {
                 Start(DateTime.Now.AddDays(1));
                 TypeSpr a, b, c;
-                People p1, p2;
+                House h1, h2;
+                People p1;
                 Farmlist fl;
                 using (Session s = Sess())
                 {
-                    a = Add(s, new TypeSpr(s) { type = "Nation", sname = "A" });
-                    b = Add(s, new TypeSpr(s) { type = "Nation", sname = "B" });
-                    c = Add(s, new TypeSpr(s) { type = "Nation", sname = "C" });
-                    p1 = Add(s, new People(s) { sname = "Иванов", nationt = a });
-                    p2 = Add(s, new People(s) { sname = "Петров", nationt = c });
+                    a = Add(s, new TypeSpr(s) { type = "Hbuilding", sname = "A" });
+                    b = Add(s, new TypeSpr(s) { type = "Hbuilding", sname = "B" });
+                    c = Add(s, new TypeSpr(s) { type = "Hbuilding", sname = "C" });
+                    h1 = Add(s, new House(s) { hbuildingt = a });
+                    h2 = Add(s, new House(s) { hbuildingt = c });
+                    p1 = Add(s, new People(s) { sname = "Иванов" });
                     fl = Add(s, new Farmlist(s) { p = p1, farm = Add(s, new Farmbase(s) { account = "1" }) });
                 }
                 var form = new ClearTypeSpr();
                 Handle(form, "ClearTypeSpr_Load");
-                Get<ComboBoxEdit>(form, "comboBoxEdit1").EditValue = new ComboBoxItem(-1, "Национальность", "Nation");
-                GridView left = Get<GridView>(form, "gridView1");
+                var kinds = Get<ComboBoxEdit>(form, "comboBoxEdit1");
+                kinds.EditValue = kinds.Properties.Items.Cast<ComboBoxItem>().Single(x => x.name == "Строение");
+                GridView left = Get<GridView>(form, "gridView1"), right = Get<GridView>(form, "gridView2");
                 Focus(left, a.Oid);
-                Focus(Get<GridView>(form, "gridView2"), b.Oid);
-                Handle(form, "btnIntegrate_Click");
+                Focus(right, b.Oid);
+                Assert.Empty(Answer(() => Handle(form, "btnIntegrate_Click"), f => f.Close()));
                 using (Session s = Sess())
-                    Assert.Equal(b.Oid, s.GetObjectByKey<People>(p1.Oid).nationt.Oid);
+                    Assert.Equal(b.Oid, s.GetObjectByKey<House>(h1.Oid).hbuildingt.Oid);
+                // Both lists lose the merged-away entry.
+                Assert.Equal(new[] { "B", "C" }, new[] { left, right }.SelectMany(g => Enumerable.Range(0, g.RowCount).Select(i => g.GetRowCellValue(i, "sname"))).Distinct());
+                Assert.Equal(4, left.RowCount + right.RowCount);
 
-                // C is used by Петров: the delete asks first and clears the link.
+                // C is used by a house: the delete asks first and clears the link.
                 Focus(left, c.Oid);
                 var asked = Answer(() => Handle(form, "btnDelete_Click", Get<SimpleButton>(form, "btnDelete")), f => f.DialogResult = DialogResult.Yes);
                 Assert.Single(asked);
 
                 // The population list deletes a person and clears the links to them.
-                Get<ComboBoxEdit>(form, "comboBoxEdit1").EditValue = new ComboBoxItem(-1, "Население", "People");
+                kinds.EditValue = new ComboBoxItem(-1, "Население", "People");
                 Focus(left, p1.Oid);
                 Handle(form, "btnDelete_Click", Get<SimpleButton>(form, "btnDelete"));
                 using (Session s = Sess())
                 {
                     Assert.Null(s.GetObjectByKey<TypeSpr>(a.Oid));
                     Assert.Null(s.GetObjectByKey<TypeSpr>(c.Oid));
-                    Assert.Null(s.GetObjectByKey<People>(p2.Oid).nationt);
+                    Assert.Null(s.GetObjectByKey<House>(h2.Oid).hbuildingt);
                     Assert.Null(s.GetObjectByKey<People>(p1.Oid));
                     Assert.Null(s.GetObjectByKey<Farmlist>(fl.Oid).p);
+                }
+            }
+        }
+
+        [Fact]
+        public void CattleGroupMadeInTheProgram_ShowsOnTheCattleTab()
+        {
+            using (new TempFolder())
+            {
+                Start(DateTime.Now.AddDays(1));
+                Func<string, Action<Form>, Form> add = (kind, fill) =>
+                {
+                    var catalog = new Catalog("TypeSpr." + kind);
+                    Handle(catalog, "Catalog_Load");
+                    return Answer(() => Handle(catalog, "btnEdit_Click", Get<SimpleButton>(catalog, "btnAdd")), f => { fill(f); Handle(f, "simpleButtonSave_Click"); }).Single();
+                };
+                add("CattleCategory", f => { Get<TextEdit>(f, "textEdit1").EditValue = Get<TextEdit>(f, "textEdit2").EditValue = "КРС"; Get<TextEdit>(f, "textEdit3").EditValue = "1"; });
+                add("Cattle", f =>
+                {
+                    Get<TextEdit>(f, "textEdit1").EditValue = "Коровы";
+                    var group = Get<ComboBoxEdit>(f, "comboBoxEdit1");
+                    group.EditValue = group.Properties.Items.Cast<ComboBoxItem>().Single(x => x.name == "КРС");
+                });
+                int farm;
+                using (Session s = Sess())
+                {
+                    farm = Add(s, new Farmbase(s) { account = "1", book = Add(s, new Book(s) { num = "1" }) }).Oid;
+                    Add(s, new Cattle(s) { farm = s.GetObjectByKey<Farmbase>(farm), cattlet = s.FindObject<TypeSpr>(new DevExpress.Data.Filtering.BinaryOperator("type", "Cattle")), heads = 4, year = DateTime.Now.Year });
+                }
+                var form = new Farms(farm);
+                Handle(form, "Farms_Load");
+                var cattle = Get<GridView>(form, "gridViewCattle");
+                Assert.Equal(new[] { "КРС", "Коровы", "4" }, new[] { "category", "type", "year" }.Select(x => cattle.GetRowCellValue(0, x)?.ToString()));
+            }
+        }
+
+        [Fact]
+        public void Farms_DeletesHouseSectionVehicle_ShowsTheFocusedFarm()
+        {
+            using (new TempFolder())
+            {
+                Start(DateTime.Now.AddDays(1));
+                int farm;
+                using (Session s = Sess())
+                {
+                    Book book = Add(s, new Book(s) { num = "1" });
+                    Add(s, new Farmbase(s) { account = "1", book = book });
+                    Farmbase f = Add(s, new Farmbase(s) { account = "2", book = book });
+                    farm = f.Oid;
+                    Add(s, new House(s) { farm = f });
+                    Add(s, new Section(s) { farm = f });
+                    Add(s, new Vehicle(s) { farm = f });
+                }
+                using (var form = new Farms(farm))
+                {
+                    form.Show();
+                    var farms = Get<GridControl>(form, "gridControlFarms").Controls.OfType<DataGridView>().Single();
+                    Assert.Equal(1, farms.CurrentCell.RowIndex);
+                    foreach (string kind in new[] { "House", "Section", "Vehicle" })
+                    {
+                        Answer(() => Handle(form, "Edit" + kind, Get<SimpleButton>(form, "btnDelete" + kind)), f => f.DialogResult = DialogResult.Yes);
+                        Assert.Equal(0, Get<GridView>(form, "gridView" + kind).RowCount);
+                    }
+                    using (Session s = Sess())
+                        Assert.Empty(new XPCollection<House>(s).Cast<object>().Concat(new XPCollection<Section>(s)).Concat(new XPCollection<Vehicle>(s)));
                 }
             }
         }

@@ -99,7 +99,7 @@ namespace Tests
         }
 
         [Fact]
-        public void FillBookAdres_LinksEachBookToTheTownsOfItsFarmsOnce()
+        public void FillBookAdres_LinksEachBookToTheTownsOfItsFarmsOnce_StatsOffersThem()
         {
             using (new TempFolder())
             {
@@ -110,6 +110,11 @@ namespace Tests
                     new cls_Kladr().FillBookAdres(s);
                     new cls_Kladr().FillBookAdres(s);
                     Assert.Equal(new[] { "1: Ивановка", "2: Петровка" }, new XPCollection<BookAdres>(s).Select(x => x.ToString()).OrderBy(x => x));
+                }
+                using (Stats form = new Stats())
+                {
+                    form.Show();
+                    Assert.Equal(new[] { "Ивановка", "Петровка" }, Field<ComboBoxEdit>(form, "comboTown").Properties.Items.Cast<ComboBoxItem>().Select(x => x.name));
                 }
             }
         }

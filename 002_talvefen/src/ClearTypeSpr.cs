@@ -396,7 +396,7 @@ namespace talvefen
                     new string[]{"Учебное заведение","College"},
 					new string[]{"Военный конфликт","Conflict"},
 					new string[]{"Посевная культура","Culture"},
-					new string[]{"Документ","DGroup"},
+					new string[]{"Документ","Dgroup"},
 					new string[]{"Обременение","Duty"},
 					new string[]{"Образование","Education"},
 					new string[]{"Электроснабжение","Electricity"},
@@ -406,14 +406,14 @@ namespace talvefen
 					new string[]{"Газоснабжение","Gas"},
 					new string[]{"Орган выдачи документа","Given"},
 					new string[]{"Род войск","Group"},
-					new string[]{"Строение","HBuilding"},
+					new string[]{"Строение","Hbuilding"},
 					new string[]{"Отопление","Heat"},
 					new string[]{"Жильё","House"},
 					new string[]{"Должность","Job"}, 
 					new string[]{"Сельхозугодие","Land"}, 
-					new string[]{"Единица измерения","Measure"},
+					new string[]{"Единица измерения","Mesure"},
 					new string[]{"Модель/марка","Model"},
-					new string[]{"Основание переезда","MPurpose"},
+					new string[]{"Основание переезда","Mpurpose"},
 					new string[]{"Национальность","Nation"},
 					new string[]{"Организация","Organization"},
                     new string[]{"Профиль образования","Profile"},
@@ -596,6 +596,7 @@ namespace talvefen
                         session.Delete(t1);
                         session.PurgeDeletedObjects();
                         LoadGrid(gridControl1);
+                        LoadGrid(gridControl2);
                     }
                 }
             }

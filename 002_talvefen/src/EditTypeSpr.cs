@@ -31,7 +31,7 @@ namespace talvefen
             {
                 using (Session session = SOLRILIAGlobal.oXpo.Get_Session(""))
                 {
-                    List<string> type1 = new List<string> { "Category", "Nation", "Rank", "Section" };
+                    List<string> type1 = new List<string> { "Category", "CattleCategory", "Nation", "Rank", "Section" };
                     List<string> type2 = new List<string> { "College", "Dgroup", "Fund", "Hbuilding", "Heat", "Model", "Mpurpose", "Organization", "Water" };
                     List<string> type3 = new List<string> { "Cattle", "Education", "Relation", "Status", "Vehicle" };
                     XPCollection collection = new XPCollection();
@@ -41,6 +41,7 @@ namespace talvefen
                         switch (_Type)
                         {
                             case "Category":
+                            case "CattleCategory":
                                 {
                                     labelControl3.Text = "Код";
                                     break;
@@ -209,6 +210,7 @@ namespace talvefen
                         switch (_Type)
                         {
                             case "Category":
+                            case "CattleCategory":
                             case "Nation":
                             case "Rank":
                             case "Section":
@@ -323,6 +325,7 @@ namespace talvefen
                     switch (_Type)
                     {
                         case "Category":
+                        case "CattleCategory":
                         case "Nation":
                         case "Rank":
                         case "Section":

@@ -2187,7 +2187,7 @@ namespace talvefen
                     {
                         // The book is loaded again by key in this session, so the link refers to
                         // an object owned by sess.
-                        objBookAdres = new BookAdres(sess) { guid = Guid.NewGuid().ToString(), adres = adr, book = sess.GetObjectByKey<Book>(objFarm.book.Oid) };
+                        objBookAdres = new BookAdres(sess) { guid = Guid.NewGuid().ToString(), adres = adr, type = "town", book = sess.GetObjectByKey<Book>(objFarm.book.Oid) };
                         sess.Save(objBookAdres);
                     }
                 }

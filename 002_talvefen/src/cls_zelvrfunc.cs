@@ -596,7 +596,8 @@ namespace talvefen
                     _sess.PurgeDeletedObjects();
                 }
 
-                FormFillGrids((XtraForm)og.FindForm(), Convert.ToInt32(((PropertyInfo)((XtraForm)og.FindForm()).GetType().GetMember("Id")[0]).GetValue(og.FindForm(), null)));
+                if (og.FindForm().GetType().Name != "Farms")
+                    FormFillGrids((XtraForm)og.FindForm(), Convert.ToInt32(((PropertyInfo)((XtraForm)og.FindForm()).GetType().GetMember("Id")[0]).GetValue(og.FindForm(), null)));
             }
             else
             {

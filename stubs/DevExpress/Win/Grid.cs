@@ -282,7 +282,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (Grid == null || focused < 0 || focused >= Grid.Rows.Count || (Grid.CurrentCell != null && Grid.CurrentCell.RowIndex == focused))
                 return;
-            DataGridViewColumn c = Grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            DataGridViewColumn c = Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Visible);
             if (c != null)
                 try { binding = true; Grid.CurrentCell = Grid.Rows[focused].Cells[c.Index]; }
                 catch (InvalidOperationException) { }
