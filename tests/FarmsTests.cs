@@ -357,6 +357,44 @@ namespace Tests
         }
 
         [Fact]
+        public void DocumentAddedInAPersonsCatalog_IsTheirsAndOfferedAsPassport()
+        {
+            using (new TempFolder())
+            {
+                Start(DateTime.Now.AddDays(1));
+                People p;
+                using (Session s = Sess())
+                {
+                    p = Add(s, new People(s) { sname = "Иванов" });
+                    Add(s, new TypeSpr(s) { type = "Given", sname = "УФМС", fname = "УФМС" });
+                }
+                Func<string, Action<Form>, Form> add = (kind, fill) =>
+                {
+                    var catalog = new Catalog(kind);
+                    Handle(catalog, "Catalog_Load");
+                    return Answer(() => Handle(catalog, "btnEdit_Click", Get<SimpleButton>(catalog, "btnAdd")), f => { fill(f); Handle(f, "simpleButtonSave_Click"); }).Single();
+                };
+                Action<ComboBoxEdit, string> pick = (combo, name) => combo.EditValue = combo.Properties.Items.Cast<ComboBoxItem>().Single(x => x.name == name);
+                add("DType.-1", f => { Get<TextEdit>(f, "textSname").EditValue = "Паспорт РФ"; Get<TextEdit>(f, "textFname").EditValue = "Паспорт гражданина РФ"; });
+                Assert.IsType<EditDocument>(add("Document." + p.Oid, f =>
+                {
+                    pick(Get<ComboBoxEdit>(f, "comboDtype"), "Паспорт гражданина РФ");
+                    pick(Get<ComboBoxEdit>(f, "comboGiven"), "УФМС");
+                    Get<TextEdit>(f, "textSeries").EditValue = "1234";
+                    Get<TextEdit>(f, "textNum").EditValue = "567890";
+                }));
+                using (Session s = Sess())
+                {
+                    Document d = new XPCollection<Document>(s).Cast<Document>().Single();
+                    Assert.Equal(new[] { p.Oid.ToString(), "Паспорт РФ", "УФМС", "1234 567890" }, new[] { d.p.Oid.ToString(), d.dtype.sname, d.given.sname, d.series + " " + d.num });
+                    var person = new EditPeople(p.Oid, -1);
+                    Load(person);
+                    Assert.Equal(d.Oid, Get<ComboBoxEdit>(person, "comboPassport").Properties.Items.Cast<ComboBoxItem>().Single().id);
+                }
+            }
+        }
+
+        [Fact]
         public void SetBaseStructure_WritesTheReferenceMapOnce()
         {
             using (new TempFolder())
