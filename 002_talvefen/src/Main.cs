@@ -61,13 +61,14 @@ namespace talvefen
             this.WindowState = FormWindowState.Maximized;
         }
 
-        private void menuFarms_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Runs one menu command; an error is logged and shown, and the window stays open.
+        /// </summary>
+        private void Run(Action command)
         {
             try
             {
-                Farms wnd = new Farms();
-                wnd.MdiParent = this;
-                wnd.Show();
+                command();
             }
             catch (Exception ex)
             {
@@ -75,6 +76,11 @@ namespace talvefen
                          {1}", ex.Message, ex.StackTrace));
                 XtraMessageBox.Show(ex.Message);
             }
+        }
+
+        private void menuFarms_Click(object sender, EventArgs e)
+        {
+            Run(() => new Farms { MdiParent = this }.Show());
         }
 
         private void menuClearTypeSpr_Click(object sender, EventArgs e)
@@ -90,18 +96,7 @@ namespace talvefen
 
         private void menuStats_Click(object sender, EventArgs e)
         {
-            try
-            {
-                Stats wnd = new Stats();
-                wnd.MdiParent = this;
-                wnd.Show();
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
-                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
+            Run(() => new Stats { MdiParent = this }.Show());
         }
 
         /// <summary>
@@ -109,89 +104,41 @@ namespace talvefen
         /// </summary>
         private void menuReports_Click(object sender, EventArgs e)
         {
-            try
+            Run(() =>
             {
                 using (ReportForm wnd = new ReportForm(-1, 1))
                     wnd.ShowDialog(this);
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
-                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
+            });
         }
 
         private void menuGetStreetsTable_Click(object sender, EventArgs e)
         {
-            try
-            {
-                new cls_Kladr().GetStreetsTable();
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
-                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
+            Run(() => new cls_Kladr().GetStreetsTable());
         }
 
         private void menuConvertBase_Click(object sender, EventArgs e)
         {
-            try
-            {
-                new cls_Kladr().ConvertBase(progressBarControl1, textBox1);
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
-                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
+            Run(() => new cls_Kladr().ConvertBase(progressBarControl1, textBox1));
         }
 
         private void menuGetRegionTable_Click(object sender, EventArgs e)
         {
-            try
-            {
-                new cls_Kladr().GetRegionTable();
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
-                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
+            Run(() => new cls_Kladr().GetRegionTable());
         }
 
         private void menuSetResidents_Click(object sender, EventArgs e)
         {
-            try
-            {
-                new cls_Kladr().SetResidents();
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
-                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
+            Run(() => new cls_Kladr().SetResidents());
         }
 
         private void menuFillBookAdres_Click(object sender, EventArgs e)
         {
-            try
+            Run(() =>
             {
                 using (Session sess = SOLRILIAGlobal.oXpo.Get_Session())
                     new cls_Kladr().FillBookAdres(sess);
                 XtraMessageBox.Show("OK");
-            }
-            catch (Exception ex)
-            {
-                SOLRILIAGlobal._logger.Debug(string.Format(@"{0}
-                         {1}", ex.Message, ex.StackTrace));
-                XtraMessageBox.Show(ex.Message);
-            }
+            });
         }
     }
 }
