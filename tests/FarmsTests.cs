@@ -57,6 +57,19 @@ namespace Tests
             }
         }
 
+        /// <summary>Chooses the combo's item of that name.</summary>
+        static void Pick(ComboBoxEdit combo, string name) => combo.EditValue = combo.Properties.Items.Cast<ComboBoxItem>().Single(x => x.name == name);
+
+        /// <summary>
+        /// The catalog's Добавить: the editor it opens is handed to fill, then saved; returns that editor.
+        /// </summary>
+        static Form AddInCatalog(string kind, Action<Form> fill)
+        {
+            var catalog = new Catalog(kind);
+            Handle(catalog, "Catalog_Load");
+            return Answer(() => Handle(catalog, "btnEdit_Click", Get<SimpleButton>(catalog, "btnAdd")), f => { fill(f); Handle(f, "simpleButtonSave_Click"); }).Single();
+        }
+
         [Fact]
         public void Farms_LoadsBooksFarmsMembersCattle_StreetNarrows_MovesCheckedFarms()
         {
@@ -260,7 +273,7 @@ namespace Tests
                 var form = new ClearTypeSpr();
                 Handle(form, "ClearTypeSpr_Load");
                 var kinds = Get<ComboBoxEdit>(form, "comboBoxEdit1");
-                kinds.EditValue = kinds.Properties.Items.Cast<ComboBoxItem>().Single(x => x.name == "Строение");
+                Pick(kinds, "Строение");
                 GridView left = Get<GridView>(form, "gridView1"), right = Get<GridView>(form, "gridView2");
                 Focus(left, a.Oid);
                 Focus(right, b.Oid);
@@ -297,18 +310,11 @@ namespace Tests
             using (new TempFolder())
             {
                 Start(DateTime.Now.AddDays(1));
-                Func<string, Action<Form>, Form> add = (kind, fill) =>
-                {
-                    var catalog = new Catalog("TypeSpr." + kind);
-                    Handle(catalog, "Catalog_Load");
-                    return Answer(() => Handle(catalog, "btnEdit_Click", Get<SimpleButton>(catalog, "btnAdd")), f => { fill(f); Handle(f, "simpleButtonSave_Click"); }).Single();
-                };
-                add("CattleCategory", f => { Get<TextEdit>(f, "textEdit1").EditValue = Get<TextEdit>(f, "textEdit2").EditValue = "КРС"; Get<TextEdit>(f, "textEdit3").EditValue = "1"; });
-                add("Cattle", f =>
+                AddInCatalog("TypeSpr.CattleCategory", f => { Get<TextEdit>(f, "textEdit1").EditValue = Get<TextEdit>(f, "textEdit2").EditValue = "КРС"; Get<TextEdit>(f, "textEdit3").EditValue = "1"; });
+                AddInCatalog("TypeSpr.Cattle", f =>
                 {
                     Get<TextEdit>(f, "textEdit1").EditValue = "Коровы";
-                    var group = Get<ComboBoxEdit>(f, "comboBoxEdit1");
-                    group.EditValue = group.Properties.Items.Cast<ComboBoxItem>().Single(x => x.name == "КРС");
+                    Pick(Get<ComboBoxEdit>(f, "comboBoxEdit1"), "КРС");
                 });
                 int farm;
                 using (Session s = Sess())
@@ -368,18 +374,11 @@ namespace Tests
                     p = Add(s, new People(s) { sname = "Иванов" });
                     Add(s, new TypeSpr(s) { type = "Given", sname = "УФМС", fname = "УФМС" });
                 }
-                Func<string, Action<Form>, Form> add = (kind, fill) =>
+                AddInCatalog("DType.-1", f => { Get<TextEdit>(f, "textSname").EditValue = "Паспорт РФ"; Get<TextEdit>(f, "textFname").EditValue = "Паспорт гражданина РФ"; });
+                Assert.IsType<EditDocument>(AddInCatalog("Document." + p.Oid, f =>
                 {
-                    var catalog = new Catalog(kind);
-                    Handle(catalog, "Catalog_Load");
-                    return Answer(() => Handle(catalog, "btnEdit_Click", Get<SimpleButton>(catalog, "btnAdd")), f => { fill(f); Handle(f, "simpleButtonSave_Click"); }).Single();
-                };
-                Action<ComboBoxEdit, string> pick = (combo, name) => combo.EditValue = combo.Properties.Items.Cast<ComboBoxItem>().Single(x => x.name == name);
-                add("DType.-1", f => { Get<TextEdit>(f, "textSname").EditValue = "Паспорт РФ"; Get<TextEdit>(f, "textFname").EditValue = "Паспорт гражданина РФ"; });
-                Assert.IsType<EditDocument>(add("Document." + p.Oid, f =>
-                {
-                    pick(Get<ComboBoxEdit>(f, "comboDtype"), "Паспорт гражданина РФ");
-                    pick(Get<ComboBoxEdit>(f, "comboGiven"), "УФМС");
+                    Pick(Get<ComboBoxEdit>(f, "comboDtype"), "Паспорт гражданина РФ");
+                    Pick(Get<ComboBoxEdit>(f, "comboGiven"), "УФМС");
                     Get<TextEdit>(f, "textSeries").EditValue = "1234";
                     Get<TextEdit>(f, "textNum").EditValue = "567890";
                 }));
