@@ -91,7 +91,7 @@ namespace Tests
                     People head = Add(s, new People(s) { sname = "Иванов", fname = "Иван", tname = "Петрович", sex = "Мужской" });
                     Add(s, new Farmlist(s) { p = head, farm = farm, head = true, type = "П" });
                     People gone = Add(s, new People(s) { sname = "Петров", fname = "Пётр" });
-                    Add(s, new Farmlist(s) { p = gone, farm = farm, type = "В", date2 = new DateTime(2001, 2, 3) });
+                    Add(s, new Farmlist(s) { p = gone, farm = farm, type = "В", date2 = new DateTime(2024, 12, 14) });
                     TypeSpr cat = Add(s, new TypeSpr(s) { type = "CattleCategory", sname = "КРС", info1 = "1" });
                     cow = Add(s, new TypeSpr(s) { type = "Cattle", sname = "Коровы", info2 = "1" });
                     Add(s, new Cattle(s) { farm = farm, cattlet = cow, cattlecategoryt = cat, heads = 3, year = year - 1 });
@@ -108,7 +108,8 @@ namespace Tests
                 Assert.Equal("Иванов Иван Петрович", farms.GetFocusedRowCellValue("head"));
                 Assert.Equal("1", farms.GetFocusedRowCellValue("people"));
                 Assert.Equal(2, people.RowCount);
-                Assert.Equal(new DateTime(2001, 2, 3).ToShortDateString(), people.GetRowCellValue(1, "date2"));
+                // The departure date reads as a Russian user reads it, its day over 12.
+                Assert.Equal("14.12.2024", people.GetRowCellValue(1, "date2"));
                 // The departed member's row is coloured, the head's is not.
                 var styles = new[] { new RowStyleEventArgs(0), new RowStyleEventArgs(1) };
                 foreach (var e in styles)
@@ -179,7 +180,7 @@ namespace Tests
                     string tag = c.Tag.ToString();
                     FieldInfo field = typeof(Farms).Assembly.GetType("talvefen." + tag.Split('.')[0]).GetField(tag.Split('.')[1]);
                     if (c is TextEdit && !(c is ComboBoxEdit) && !(c is DateEdit))
-                        expected.Add(Tuple.Create(tag, (object)(((TextEdit)c).EditValue = field.FieldType == typeof(string) ? "x" + field.Name : (object)"7")));
+                        expected.Add(Tuple.Create(tag, (object)(((TextEdit)c).EditValue = field.FieldType == typeof(string) ? "x" + field.Name : (object)(field.FieldType == typeof(double) ? "64,5" : "7"))));
                     if (c is DateEdit)
                         expected.Add(Tuple.Create(tag, (object)(((DateEdit)c).DateTime = new DateTime(2020, 1, 2))));
                     if (c is CheckEdit)
