@@ -80,8 +80,11 @@ namespace Tests
                 Farmbase farm, other;
                 Book book2;
                 TypeSpr cow;
+                People gone;
                 using (Session s = Sess())
                 {
+                    // A person out of the household, so that people and their links differ in Oid.
+                    Add(s, new People(s) { sname = "Сидоров" });
                     Book book = Add(s, new Book(s) { num = "1", name = "Ивановка" });
                     book2 = Add(s, new Book(s) { num = "2", name = "Петровка" });
                     Adres street = Add(s, new Adres(s) { sname = "Ленина", longname = "ул Ленина" });
@@ -90,7 +93,7 @@ namespace Tests
                     other = Add(s, new Farmbase(s) { book = book, account = "8", housen = "", buildingn = "", flatn = "" });
                     People head = Add(s, new People(s) { sname = "Иванов", fname = "Иван", tname = "Петрович", sex = "Мужской" });
                     Add(s, new Farmlist(s) { p = head, farm = farm, head = true, type = "П" });
-                    People gone = Add(s, new People(s) { sname = "Петров", fname = "Пётр" });
+                    gone = Add(s, new People(s) { sname = "Петров", fname = "Пётр" });
                     Add(s, new Farmlist(s) { p = gone, farm = farm, type = "В", date2 = new DateTime(2024, 12, 14) });
                     TypeSpr cat = Add(s, new TypeSpr(s) { type = "CattleCategory", sname = "КРС", info1 = "1" });
                     cow = Add(s, new TypeSpr(s) { type = "Cattle", sname = "Коровы", info2 = "1" });
@@ -122,6 +125,16 @@ namespace Tests
                     Assert.Equal(now.Oid.ToString(), cattle.GetRowCellValue(0, "Oid").ToString());
                 }
 
+                // The member edited and saved is focused again.
+                people.FocusedRowHandle = 1;
+                Answer(() => Handle(form, "PeopleEdit"), f => Handle(f, "simpleButtonSave_Click"));
+                Assert.Equal(gone.Oid, Convert.ToInt32(people.GetFocusedRowCellValue("p")));
+
+                // A book without farms shows no farm and no member of the farm seen before.
+                tree.SetFocusedNode(tree.Nodes[1]);
+                form.Load_Grid(-1);
+                Assert.Equal(0, farms.RowCount + people.RowCount);
+
                 // The street under the book lists only the farms on it.
                 tree.SetFocusedNode((DevExpress.XtraTreeList.Nodes.TreeListNode)tree.Nodes[0].Nodes[0]);
                 form.Load_Grid(-1);
@@ -134,6 +147,15 @@ namespace Tests
                 Handle(form, "btnFarmMove_Click");
                 Get<List<int>>(form, "_SelectedRows").Add(farms.LocateByValue("Oid", other.Oid));
                 Get<ComboBoxEdit>(form, "comboBoxBooks").EditValue = new ComboBoxItem(book2.Oid, book2.ToString());
+                Handle(form, "simpleButtonSave_Click");
+                using (Session s = Sess())
+                    Assert.Equal(book2.Oid, s.GetObjectByKey<Farmbase>(other.Oid).book.Oid);
+
+                // A row picked in one book moves nothing once the user turns to another book.
+                Get<List<int>>(form, "_SelectedRows").Add(0);
+                tree.SetFocusedNode(tree.Nodes[1]);
+                form.Load_Grid(-1);
+                Get<ComboBoxEdit>(form, "comboBoxBooks").EditValue = new ComboBoxItem(farm.book.Oid, "");
                 Handle(form, "simpleButtonSave_Click");
                 using (Session s = Sess())
                     Assert.Equal(book2.Oid, s.GetObjectByKey<Farmbase>(other.Oid).book.Oid);
@@ -257,9 +279,9 @@ namespace Tests
             using (new TempFolder())
             {
                 Start(DateTime.Now.AddDays(1));
-                TypeSpr a, b, c;
+                TypeSpr a, b, c, relation;
                 House h1, h2;
-                People p1;
+                People p1, p2;
                 Farmlist fl;
                 using (Session s = Sess())
                 {
@@ -269,7 +291,11 @@ namespace Tests
                     h1 = Add(s, new House(s) { hbuildingt = a });
                     h2 = Add(s, new House(s) { hbuildingt = c });
                     p1 = Add(s, new People(s) { sname = "Иванов" });
-                    fl = Add(s, new Farmlist(s) { p = p1, farm = Add(s, new Farmbase(s) { account = "1" }) });
+                    fl = Add(s, new Farmlist(s) { p = p1, farm = Add(s, new Farmbase(s) { account = "1", book = Add(s, new Book(s) { num = "1" }) }) });
+                    p2 = Add(s, new People(s) { sname = "Петров" });
+                    Add(s, new Farmlist(s) { p = p2, farm = fl.farm });
+                    // A relation saved without a gender.
+                    relation = Add(s, new TypeSpr(s) { type = "Relation", sname = "Сын" });
                 }
                 var form = new ClearTypeSpr();
                 Handle(form, "ClearTypeSpr_Load");
@@ -302,6 +328,28 @@ namespace Tests
                     Assert.Null(s.GetObjectByKey<People>(p1.Oid));
                     Assert.Null(s.GetObjectByKey<Farmlist>(fl.Oid).p);
                 }
+
+                // "Хозяйство" closes every window open in the main one and shows the person's household there.
+                using (var main = new Main())
+                {
+                    main.Show();
+                    new Stats { MdiParent = main }.Show();
+                    new Stats { MdiParent = main }.Show();
+                    form.Owner = main;
+                    Focus(left, p2.Oid);
+                    Handle(form, "btnIntegrate_Click");
+                    Assert.IsType<Farms>(Assert.Single(main.MdiChildren));
+                }
+
+                // The relation opens with its name; a new entry closed unsaved is gone.
+                var editor = new EditTypeSpr(relation.Oid, "Relation");
+                Assert.Empty(Answer(() => Load(editor), f => f.Close()));
+                Assert.Equal("Сын", Get<TextEdit>(editor, "textEdit1").Text);
+                var added = new EditTypeSpr(-1, "Relation");
+                added.Show();
+                added.Close();
+                using (Session s = Sess())
+                    Assert.Null(s.GetObjectByKey<TypeSpr>(added.Id));
             }
         }
 
@@ -344,7 +392,7 @@ namespace Tests
                     Farmbase f = Add(s, new Farmbase(s) { account = "2", book = book });
                     farm = f.Oid;
                     Add(s, new House(s) { farm = f });
-                    Add(s, new Section(s) { farm = f });
+                    Add(s, new Restriction(s) { section = Add(s, new Section(s) { farm = f }) });
                     Add(s, new Vehicle(s) { farm = f });
                 }
                 using (var form = new Farms(farm))
@@ -354,11 +402,18 @@ namespace Tests
                     Assert.Equal(1, farms.CurrentCell.RowIndex);
                     foreach (string kind in new[] { "House", "Section", "Vehicle" })
                     {
-                        Answer(() => Handle(form, "Edit" + kind, Get<SimpleButton>(form, "btnDelete" + kind)), f => f.DialogResult = DialogResult.Yes);
+                        // Only the section is still used, by its restriction, and is deleted after a question.
+                        var asked = Answer(() => Handle(form, "Edit" + kind, Get<SimpleButton>(form, "btnDelete" + kind)), f => f.DialogResult = DialogResult.Yes);
+                        Assert.Equal(kind == "Section" ? 1 : 0, asked.Count);
                         Assert.Equal(0, Get<GridView>(form, "gridView" + kind).RowCount);
                     }
+                    // Delete on the empty list does nothing.
+                    Assert.Empty(Answer(() => Handle(form, "EditHouse", Get<SimpleButton>(form, "btnDeleteHouse")), f => f.Close()));
                     using (Session s = Sess())
+                    {
                         Assert.Empty(new XPCollection<House>(s).Cast<object>().Concat(new XPCollection<Section>(s)).Concat(new XPCollection<Vehicle>(s)));
+                        Assert.Null(new XPCollection<Restriction>(s).Single().section);
+                    }
                 }
             }
         }

@@ -127,6 +127,38 @@ namespace Tests
         }
 
         [Fact]
+        public void Print_TagsOfSparseData_FillTheirCells()
+        {
+            using (var dir = new TempFolder())
+            {
+                int fl = Household(dir);
+                // One cell with two tags side by side and tags that meet a one-word organization
+                // name, an empty passport issuer and a household without an address.
+                using (var p = new ExcelPackage())
+                {
+                    p.Workbook.Worksheets.Add("1").Cells["A1"].Value = "<admname1>|<admname2>|<passportgiven2>|<ftown>|<fnum><fnum>";
+                    p.SaveAs(new FileInfo(dir["Templates/001.xlsx"]));
+                }
+                using (Session s = SOLRILIAGlobal.oXpo.Get_Session())
+                {
+                    var org = s.GetObjectByKey<Organization>(SOLRILIAGlobal.oXpo.Org.Oid);
+                    org.fname = "Администрация";
+                    s.Save(org);
+                    Farmlist head = s.GetObjectByKey<Farmlist>(fl);
+                    head.p.passport = new Document(s) { p = head.p, given = Type(s, "Given", "") };
+                    head.farm.adres = null;
+                    s.Save(head.p);
+                    s.Save(head.farm);
+                }
+                using (ReportForm form = Show(fl))
+                {
+                    Assert.Equal("|Администрация|| |1212", Print(dir, form, "001"));
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void ResidentCheck_NarrowsMembers_AndEachPrintAdvancesTheCounter()
         {
             using (var dir = new TempFolder())

@@ -197,6 +197,9 @@ namespace Tests
                         if (e.StartsWith("!")) Assert.DoesNotContain(rows, r => r.Contains(e.Substring(1)));
                         else Assert.Contains(rows, r => r.Contains(e));
                     if (code == "019") Assert.Contains("за период с " + Today.AddDays(-14).ToShortDateString() + " по " + Today.ToShortDateString(), rows);
+                    // Emptying "по" and then changing "с" leaves the form working.
+                    Field<DateEdit>(form, "dateTop3").EditValue = null;
+                    Field<DateEdit>(form, "dateTop2").DateTime = Today.AddDays(-7);
                     form.Close();
                 }
             }
@@ -246,9 +249,10 @@ namespace Tests
         [InlineData(56, 0, 11, 14)]
         [InlineData(60, 0, 11, 14)]
         [InlineData(61, 0, 13, 14)]
-        public void AgeStructure_PutsEachAgeInItsBand(int years, int daysYounger, int manColumn, int womanColumn)
+        [InlineData(19, 1, 7, 8, "29.02.2024")]
+        public void AgeStructure_PutsEachAgeInItsBand(int years, int daysYounger, int manColumn, int womanColumn, string on = null)
         {
-            DateTime report = new DateTime(Today.Year, 2, 1);
+            DateTime report = on == null ? new DateTime(Today.Year, 2, 1) : DateTime.Parse(on);
             using (var dir = new TempFolder())
             {
                 Db db = Village(dir, d =>

@@ -94,6 +94,14 @@ namespace Tests
 
                     DevExpress.XtraCharts.Series pie = Field<DevExpress.XtraCharts.ChartControl>(form, "chartControl2").Series.Single();
                     Assert.Equal(new[] { argument, value }, new[] { pie.ArgumentDataMember, pie.ValueDataMembers.Single() });
+
+                    // A book with no households leaves no chart and no choice of the last report behind.
+                    Field<ComboBoxEdit>(form, "comboBook").EditValue = new ComboBoxItem(0, "");
+                    if (code == 1)
+                    {
+                        Assert.Empty(Field<DevExpress.XtraCharts.ChartControl>(form, "chartControl1").Series.Cast<object>().Concat(Field<DevExpress.XtraCharts.ChartControl>(form, "chartControl2").Series.Cast<object>()));
+                        Assert.False(Field<RadioGroup>(form, "radioGroup1").Visible);
+                    }
                 }
             }
         }

@@ -550,7 +550,7 @@ namespace talvefen
                             // must have been shown with a Main owner.
                             Main m = this.Owner as Main;
                             if (m.MdiChildren.Length != 0)
-                                for (int i = 0; i < m.MdiChildren.Length; i++)
+                                for (int i = m.MdiChildren.Length - 1; i >= 0; i--)
                                     m.MdiChildren[i].Close();
 
                             Farms wnd = new Farms(fl.farm.Oid);

@@ -181,6 +181,7 @@ namespace talvefen
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.btnCancel_Click);
             this.ClientSize = new System.Drawing.Size(412, 147);
             this.Controls.Add(this.panelControl3);
             this.Controls.Add(this.panelControl4);

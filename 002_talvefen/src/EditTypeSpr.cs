@@ -271,7 +271,7 @@ namespace talvefen
                                 {
                                     foreach (ComboBoxItem item in comboBoxEdit1.Properties.Items)
                                     {
-                                        if (item.name.StartsWith(ts.info2)) comboBoxEdit1.EditValue = item;
+                                        if (ts.info2 != null && item.name.StartsWith(ts.info2)) comboBoxEdit1.EditValue = item;
                                     }
                                     textEdit3.Text = ts.info1;
                                     break;
@@ -377,8 +377,10 @@ namespace talvefen
         }
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            if (_New)
+            // Also runs when the window closes: a new entry that was not saved is removed once.
+            if (_New && this.DialogResult != DialogResult.OK)
             {
+                _New = false;
                 try
                 {
                     using (Session session = SOLRILIAGlobal.oXpo.Get_Session(""))

@@ -133,6 +133,9 @@ namespace talvefen
                     // Очистка
                     gridControlFarms.DataSource = null;
                     gridControlFarms.RefreshDataSource();
+                    gridControlPeople.DataSource = gridControlHouse.DataSource = gridControlSection.DataSource = gridControlVehicle.DataSource = gridControlCattle.DataSource = null;
+                    // Row handles picked for a move belong to the list being replaced.
+                    _SelectedRows = new List<int>();
 
                     // Книга
                     Book book = new Book(ses);
@@ -758,7 +761,7 @@ namespace talvefen
                         // _Farm is the farm last clicked, so the same farm row is refocused after
                         // the reload.
                         gridViewFarms.FocusedRowHandle = gridViewFarms.LocateByValue("Oid", _Farm);
-                        gridViewPeople.FocusedRowHandle = gridViewPeople.LocateByValue("Oid", id);
+                        gridViewPeople.FocusedRowHandle = gridViewPeople.LocateByValue("p", id);
                         xtraTabControl1.SelectedTabPage = xtraTabPage1;
                     }
 
@@ -793,7 +796,8 @@ namespace talvefen
 
         private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            Load_Grids(SOLRILIAGlobal.oXpo.Get_Session(""));
+            using (Session ses = SOLRILIAGlobal.oXpo.Get_Session(""))
+                Load_Grids(ses);
         }
 
         private void btnDeleteFarm_Click(object sender, EventArgs e)
@@ -859,11 +863,12 @@ namespace talvefen
                         FParameter p = ses_temp.FindObject<FParameter>(new BinaryOperator("name", "nodes_index"));
 
                         // This picks the Russian plural from the last digit of the count. 1 gives
-                        // "запись" (1, 21) and 2–4 gives "записи" (3, 42). Any other digit leaves
-                        // st one character long, which becomes "записей" (5, 10, 17).
+                        // "запись" (1, 21) and 2–4 gives "записи" (3, 42). Any other digit, or a
+                        // count ending in 11 to 14, leaves st one character long, which becomes
+                        // "записей" (5, 10, 12, 17).
                         string st = farms.Count.ToString();
                         st = st.Substring(st.Length - 1, 1);
-                        switch (st)
+                        switch (farms.Count % 100 / 10 == 1 ? "" : st)
                         {
                             case "1":
                                 st = "запись";
@@ -885,13 +890,15 @@ namespace talvefen
                         else
                         {
                             // Параметры
-                            if (p != null && p.value.IndexOf(book.Oid.ToString()) > -1)
+                            // The Oid is looked up as a whole entry, so 2 is not found inside 12.
+                            int pos = p == null ? -1 : (" " + p.value + " ").IndexOf(" " + book.Oid.ToString() + " ");
+                            if (pos > -1)
                             {
                                 // This cuts the book Oid and its trailing space out of the
                                 // space-separated order list. For "3 7 12 " and Oid 7 it leaves "3
                                 // 12 ". Math.Min keeps the length inside the string when the Oid
                                 // is the last entry.
-                                p.value = p.value.Remove(p.value.IndexOf(book.Oid.ToString()), Math.Min(book.Oid.ToString().Length + 1, p.value.Length - p.value.IndexOf(book.Oid.ToString())));
+                                p.value = p.value.Remove(pos, Math.Min(book.Oid.ToString().Length + 1, p.value.Length - pos));
                                 ses_temp.Save(p);
                             }
 
@@ -947,9 +954,8 @@ namespace talvefen
                 {
                     Farmbase farm = new Farmbase();
 
-                    // _SelectedRows holds grid row handles, not Oids. It matches the right farms
-                    // only while the list has not been reloaded or resorted since the rows were
-                    // picked.
+                    // _SelectedRows holds grid row handles, not Oids; Load_Grid empties it whenever
+                    // it reloads the list.
                     for (int i = 0; i < gridViewFarms.RowCount; i++)
                         if (_SelectedRows.Contains(i))
                         {

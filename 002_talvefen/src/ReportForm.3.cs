@@ -59,8 +59,8 @@ namespace talvefen
                     break;
                 case "admname1":
                     // Returns fname up to the second space. admname2 takes the remainder after
-                    // that space.
-                    result = org.fname?.Substring(0, admname_bound);
+                    // that space. A name without a space goes whole to admname2.
+                    result = org.fname?.Substring(0, Math.Max(admname_bound, 0));
                     break;
                 case "admname2":
                     result = org.fname?.Substring(admname_bound + 1);
@@ -96,7 +96,7 @@ namespace talvefen
                 case "fldate2str": result = ofl.date2 == DateTime.MinValue ? "" : DateToString(ofl.date2); break;
                 case "fnum": result = ofl.farm.account; break;
                 case "ftown":
-                    oa = sess.FindObject<Adres>(new BinaryOperator("guid", ofl.farm.adres.parent_guid));
+                    oa = ofl.farm.adres == null ? null : sess.FindObject<Adres>(new BinaryOperator("guid", ofl.farm.adres.parent_guid));
                     result = oa?.adrest?.sname + " " + oa?.fname;
                     break;
                 case "haarea": result = oh?.aarea.ToString(); break;
@@ -129,8 +129,8 @@ namespace talvefen
                 case "passportgiven": result = op.passport?.given?.ToString(); break;
                 case "passportgiven1": result = passportgiven1; break;
                 // Removes the first part from the full text. When passportgiven1 is the whole
-                // text, passportgiven2 is empty.
-                case "passportgiven2": result = op.passport?.given?.ToString().Replace(passportgiven1, ""); break;
+                // text, passportgiven2 is empty; with no first part it is the whole text.
+                case "passportgiven2": result = string.IsNullOrEmpty(passportgiven1) ? op.passport?.given?.ToString() : op.passport?.given?.ToString().Replace(passportgiven1, ""); break;
                 case "passportnum": result = op.passport?.num?.ToString(); break;
                 case "passportseries": result = op.passport?.series?.ToString(); break;
                 case "passporttype": result = op.passport?.dtype?.sname?.ToString(); break;

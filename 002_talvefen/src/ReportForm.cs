@@ -97,11 +97,10 @@ namespace talvefen
                         dateTop3.DateTime = DateTime.Now.Date;
                         checkRefresh.Checked = false;
 
-                        // Assumes the local settings already contain "report_resident"; if that
-                        // row is missing the property access throws, and the catch below reports
-                        // the error and leaves the rest of the form unset.
+                        // Without a "report_resident" row in the local settings the box starts
+                        // unchecked.
                         set_LocalSettings oresident = s.FindObject<set_LocalSettings>(new BinaryOperator("Name", "report_resident"));
-                        checkResident.Checked = Convert.ToBoolean(oresident.Value1);
+                        checkResident.Checked = oresident != null && Convert.ToBoolean(oresident.Value1);
 
                         if (_mode == 0)
                         {
@@ -369,9 +368,8 @@ namespace talvefen
             if (dt2.Year <= dt1.Year || dt1 == DateTime.MinValue) return -1;
             int years = dt2.Year - dt1.Year;
             // Subtracts one when the birthday has not yet come this year; e.g. 10 June 1990 to 1
-            // March 2024 gives 34 - 1 = 33. Comparing by day of year can be off by one day around
-            // 29 February in leap years.
-            if (dt1.DayOfYear > dt2.DayOfYear) years -= 1;
+            // March 2024 gives 34 - 1 = 33.
+            if (dt1.AddYears(years) > dt2) years -= 1;
             return years;
         }
 
@@ -501,10 +499,9 @@ namespace talvefen
 
         private void dateTop3_EditValueChanged(object sender, EventArgs e)
         {
-            // Recomputes the day count from the two dates; e.g. 6 March to 20 March gives 14. It
-            // casts dateTop2 directly, so it relies on dateTop2 already holding a date when
-            // dateTop3 changes.
-            double days = (dateTop3.EditValue == null ? (DateTime.MinValue - (DateTime)dateTop2.EditValue).TotalDays : ((DateTime)dateTop3.EditValue - (DateTime)dateTop2.EditValue).TotalDays);
+            // Recomputes the day count from the two dates; e.g. 6 March to 20 March gives 14. An
+            // empty "from" date counts as DateTime.MinValue.
+            double days = (dateTop3.EditValue == null ? (DateTime.MinValue - Convert.ToDateTime(dateTop2.EditValue)).TotalDays : ((DateTime)dateTop3.EditValue - Convert.ToDateTime(dateTop2.EditValue)).TotalDays);
             // Compares as a double so a whole-day count already shown in the masked editor does
             // not trigger another round of updates.
             if (Convert.ToDouble(textEdit1.EditValue) != days) textEdit1.EditValue = days;
@@ -518,8 +515,8 @@ namespace talvefen
             if (new string[] { "Список прибывших", "Список выбывших" }.Contains(treeListReport.FocusedNode[0].ToString()))
             {
                 // With no "from" date the span is measured from DateTime.MinValue, which yields a
-                // very large count; dateTop3 must hold a date here or the cast throws.
-                double days = (dateTop2.EditValue == null ? ((DateTime)dateTop3.EditValue - DateTime.MinValue).TotalDays : ((DateTime)dateTop3.EditValue - (DateTime)dateTop2.EditValue).TotalDays);
+                // very large count; an empty "to" date counts as DateTime.MinValue.
+                double days = (dateTop2.EditValue == null ? (Convert.ToDateTime(dateTop3.EditValue) - DateTime.MinValue).TotalDays : (Convert.ToDateTime(dateTop3.EditValue) - (DateTime)dateTop2.EditValue).TotalDays);
                 if (Convert.ToDouble(textEdit1.EditValue) != days) textEdit1.EditValue = days;
             }
         }

@@ -162,10 +162,16 @@ namespace talvefen
                     }
 
                     // The charts are built only when the table has rows. With an empty result the
-                    // grid is left without a data source and the charts keep their previous
-                    // series.
+                    // grid is left without a data source and the charts and radio items are
+                    // cleared.
                     Load_BarChart((DataTable)gridControlStats.DataSource);
                     Load_PieChart((DataTable)gridControlStats.DataSource);
+                }
+                else
+                {
+                    chartControl1.Series.Clear();
+                    chartControl2.Series.Clear();
+                    radioGroup1.Visible = false;
                 }
             }
         }

@@ -44,9 +44,9 @@ namespace talvefen
         public void SetParam(ReportForm frm, Session sess)
         {
             
-            // Matches any run of non-space characters between < and >, so <A> and <X>y> both
-            // match; a cell may hold several placeholders.
-            string pattern = @"<\S*>";
+            // Matches the shortest run of non-space characters between < and >, so <A><B> gives
+            // two matches; a cell may hold several placeholders.
+            string pattern = @"<\S*?>";
             string res = "";
             foreach (ExcelWorksheet sheet in this.excel.Workbook.Worksheets)
             {
@@ -68,6 +68,7 @@ namespace talvefen
             // Saving happens here, so any LoadTables call has to come before SetParam to reach the
             // saved file.
             excel.SaveAs(new System.IO.FileInfo(outDirectory + outName));
+            excel.Dispose();
             Process.Start(outDirectory + outName);
         }
         /// <summary>
@@ -113,8 +114,8 @@ namespace talvefen
                         selectedcells = from cell in sheet.Cells["A:AA"] where cell.Value != null && cell.Value.ToString() == tag select cell;
                     }
                 }
-                //Похерим все строки с форматами высот строк, которые были выброшены
-                foreach (ExcelRangeBase cell in formatcells) if (cell != null) sheet.DeleteRow(cell.Start.Row);
+                //Похерим все строки с форматами высот строк, которые были выброшены, снизу вверх: удаление сдвигает нижние строки
+                foreach (ExcelRangeBase cell in formatcells.Where(c => c != null).OrderByDescending(c => c.Start.Row)) sheet.DeleteRow(cell.Start.Row);
                 
             }
         }

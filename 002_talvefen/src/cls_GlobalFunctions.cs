@@ -25,14 +25,14 @@ namespace talvefen
             bool lOk = false;
             try
             {
-                // The stream is closed only on success; if Write throws, the file stays open until
-                // finalization.
-                FileStream oFile = new FileStream(file_name, FileMode.Create,
-                    FileAccess.Write);
-                BinaryWriter sw = new BinaryWriter((Stream)oFile);
-                sw.Write(buffer);
-                sw.Close();
-                oFile.Close();
+                using (FileStream oFile = new FileStream(file_name, FileMode.Create,
+                    FileAccess.Write))
+                {
+                    BinaryWriter sw = new BinaryWriter((Stream)oFile);
+                    sw.Write(buffer);
+                    sw.Close();
+                    oFile.Close();
+                }
                 lOk = true;
             }
             catch (Exception e)
@@ -55,15 +55,17 @@ namespace talvefen
             byte[] fileData = null;
             try
             {
-                FileStream oFile = new FileStream(file_name, FileMode.Open,
-                    FileAccess.Read);
-                BinaryReader sr = new BinaryReader((Stream)oFile);
-                FileInfo x = new FileInfo(file_name);
-                long lFileSize = x.Length;
-                // The cast to int limits files to under 2 GB; larger sizes give a wrong length.
-                fileData = sr.ReadBytes((int)lFileSize);
-                sr.Close();
-                oFile.Close();
+                using (FileStream oFile = new FileStream(file_name, FileMode.Open,
+                    FileAccess.Read))
+                {
+                    BinaryReader sr = new BinaryReader((Stream)oFile);
+                    FileInfo x = new FileInfo(file_name);
+                    long lFileSize = x.Length;
+                    // The cast to int limits files to under 2 GB; larger sizes give a wrong length.
+                    fileData = sr.ReadBytes((int)lFileSize);
+                    sr.Close();
+                    oFile.Close();
+                }
             }
             catch (Exception e)
             {
@@ -185,10 +187,12 @@ namespace talvefen
 
             for (int i = 0; i < s_string.Length; i++)
             {
-                // Compares one character at a time, so only a one-character s_what ever matches.
+                // Compares s_what with the text at i; a match is taken whole and skipped.
                 s_sym = s_string.Substring(i, 1);
-                if (s_sym == s_what)
+                if (s_what != "" && string.CompareOrdinal(s_string, i, s_what, 0, s_what.Length) == 0)
                 {
+                    s_sym = s_what;
+                    i += s_what.Length - 1;
                     // The count is 1-based, so nStartOccurrence 0 or 1 both start with the first
                     // match.
                     if ((n_cnt = n_cnt + 1) >= nStartOccurrence)
@@ -198,7 +202,7 @@ namespace talvefen
 
                     // With start 2 and count 2, occurrences 2 and 3 are replaced and the rest of
                     // the string is copied unchanged.
-                    if (nNumberOfOccurrences > 0 && n_cnt >= (nNumberOfOccurrences + nStartOccurrence - 1))
+                    if (nNumberOfOccurrences > 0 && n_cnt >= (nNumberOfOccurrences + Math.Max(nStartOccurrence, 1) - 1))
                     {
                         if (i < s_string.Length)
                             retu = retu + s_string.Substring(i + 1);
@@ -232,9 +236,8 @@ namespace talvefen
                 return "";
             }
 
-            // Only 999 names are possible and one may already exist; an existing file of that name
-            // is deleted, not avoided.
-            string path2 = tmp_dir + "\\tmp_" + new Random().Next(1, 999).ToString();
+            // Each call gets a new unique name, so no file in use is deleted.
+            string path2 = tmp_dir + "\\tmp_" + Guid.NewGuid().ToString("N");
             string path1 = path2 + extension;
 
             if (File.Exists(path1))

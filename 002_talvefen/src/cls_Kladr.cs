@@ -318,6 +318,7 @@ namespace talvefen
                 catch (Exception ex)
                 {
                     ErrorMessage = ex.Message;
+                    throw;
                 }
                 finally
                 {
@@ -337,7 +338,7 @@ namespace talvefen
                         {
                             // Adds a short name only if no "Adres" TypeSpr with that sname exists
                             // yet, so repeated short names in SOCRBASE become one entry.
-                            for (int i = 0; i < dtblType.Rows.Count; i++) if (currSession.FindObject<TypeSpr>(new GroupOperator(GroupOperatorType.And, new BinaryOperator("type", "Adres"), new BinaryOperator("sname", ((string)dtblType.Rows[i]["Scname"]).Trim()))) == null) colType.Add(new TypeSpr(currSession) { guid = Guid.NewGuid().ToString(), sname = ((string)dtblType.Rows[i]["Scname"]).Trim(), type = "Adres", fname = ((string)dtblType.Rows[i]["Socrname"]).Trim() });
+                            for (int i = 0; i < dtblType.Rows.Count; i++) if (currSession.FindObject<TypeSpr>(new GroupOperator(GroupOperatorType.And, new BinaryOperator("type", "Adres"), new BinaryOperator("sname", ((string)dtblType.Rows[i]["Scname"]).Trim()))) == null) currSession.Save(new TypeSpr(currSession) { guid = Guid.NewGuid().ToString(), sname = ((string)dtblType.Rows[i]["Scname"]).Trim(), type = "Adres", fname = ((string)dtblType.Rows[i]["Socrname"]).Trim() });
                             currSession.Save(colType);
                             colType.Dispose();
                             for (int i = 0; i < dtbl.Rows.Count; i++)
@@ -368,12 +369,12 @@ namespace talvefen
                             Adres objAdres = new Adres();
                             for (int i = 0; i < dtbl.Rows.Count; i++)
                             {
-                                // This lookup and the insert use type "adres" in lower case, while
-                                // the first-import branch uses "Adres".
-                                objType = currSession.FindObject<TypeSpr>(new GroupOperator(GroupOperatorType.And, new BinaryOperator("sname", ((string)dtbl.Rows[i]["shortname"]).Trim()), new BinaryOperator("type", "adres")));
+                                // This lookup and the insert use type "Adres", as the first-import
+                                // branch does.
+                                objType = currSession.FindObject<TypeSpr>(new GroupOperator(GroupOperatorType.And, new BinaryOperator("sname", ((string)dtbl.Rows[i]["shortname"]).Trim()), new BinaryOperator("type", "Adres")));
                                 if (objType == null)
                                 {
-                                    objType = new TypeSpr(currSession) { sname = ((string)dtbl.Rows[i]["shortname"]).Trim(), type = "adres", guid = Guid.NewGuid().ToString() };
+                                    objType = new TypeSpr(currSession) { sname = ((string)dtbl.Rows[i]["shortname"]).Trim(), type = "Adres", guid = Guid.NewGuid().ToString() };
                                     currSession.Save(objType);
                                 }
 
@@ -387,11 +388,9 @@ namespace talvefen
                                 objAdres.okato = ((string)dtbl.Rows[i]["okato"]).Trim();
                                 objAdres.oktmo = ((string)dtbl.Rows[i]["oktmo"]).Trim();
                                 objAdres.level = Convert.ToInt32(dtbl.Rows[i]["aolevel"]);
-                                // The update branch reads the postal code from column "indeks",
-                                // while the first import reads "postalcode", so the table must
-                                // have the column this branch uses.
-                                objAdres.index = ((string)dtbl.Rows[i]["indeks"]).Trim();
+                                objAdres.index = ((string)dtbl.Rows[i]["postalcode"]).Trim();
                                 objAdres.guid = ((string)dtbl.Rows[i]["aoguid"]).Trim();
+                                objAdres.parent_guid = ((string)dtbl.Rows[i]["parentguid"]).Trim();
                                 currSession.Save(objAdres);
                             }
                         }
@@ -450,6 +449,7 @@ namespace talvefen
                 Conn = OleDbConn(Path.GetFullPath(fbd.SelectedPath));
                 Conn.Open();
 
+                using (Conn)
                 using (Session currSession = SOLRILIAGlobal.oXpo.Get_Session())
                 {
                     DataTable dtsl = new DataTable();
@@ -794,7 +794,9 @@ namespace talvefen
                     pbc.PerformStep();
                     pbc.Update();
 
-                    dtsl = GetDataTable(Conn, String.Format("SELECT * FROM {0}", "bk_farmjilfondpostr"));
+                    // The farm comes from the parent bk_farmjilfond row, because the houses get
+                    // their farm only in the later house pass. Missing houses look up id -1.
+                    dtsl = GetDataTable(Conn, String.Format("SELECT a.*, b.id_farm farm FROM {0} a left join {1} b on a.id_farmjilfond = b.id", "bk_farmjilfondpostr", "bk_farmjilfond"));
                     XPCollection<Building> colBuilding = new XPCollection<Building>(currSession);
                     for (int i = 0; i < dtsl.Rows.Count; i++) colBuilding.Add(new Building(currSession)
                     {
@@ -803,7 +805,7 @@ namespace talvefen
                         buildingt = currSession.FindObject<TypeSpr>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_tip"])),
                         function = ((string)dtsl.Rows[i]["nazn"]).Trim(),
                         area = (double)dtsl.Rows[i]["ploch"],
-                        farm = currSession.FindObject<House>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_farmjilfond"])).farm
+                        farm = currSession.FindObject<Farmbase>(new BinaryOperator("old", (dtsl.Rows[i]["farm"].GetType() == typeof(DBNull) ? -1 : (int)dtsl.Rows[i]["farm"])))
                     });
                     currSession.Save(colBuilding);
                     dtsl.Clear();
@@ -1026,35 +1028,35 @@ namespace talvefen
                         if ((int)dtsl.Rows[i]["id_5"] > 0)
                         {
                             adrAdres = currSession.FindObject<Adres>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_5"]));
-                            if (adrAdres == null) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["b.code"]).Trim()));
+                            if (adrAdres == null && (dtsl.Rows[i]["code"].GetType() != typeof(DBNull))) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["code"]).Trim()));
                         }
                         else
                         {
                             if ((int)dtsl.Rows[i]["id_4"] > 0)
                             {
                                 adrAdres = currSession.FindObject<Adres>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_4"]));
-                                if (adrAdres == null) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["c.code"]).Trim()));
+                                if (adrAdres == null && (dtsl.Rows[i]["code1"].GetType() != typeof(DBNull))) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["code1"]).Trim()));
                             }
                             else
                             {
                                 if ((int)dtsl.Rows[i]["id_3"] > 0)
                                 {
                                     adrAdres = currSession.FindObject<Adres>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_3"]));
-                                    if (adrAdres == null) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["d.code"]).Trim()));
+                                    if (adrAdres == null && (dtsl.Rows[i]["code2"].GetType() != typeof(DBNull))) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["code2"]).Trim()));
                                 }
                                 else
                                 {
                                     if ((int)dtsl.Rows[i]["id_2"] > 0)
                                     {
                                         adrAdres = currSession.FindObject<Adres>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_2"]));
-                                        if (adrAdres == null) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["e.code"]).Trim()));
+                                        if (adrAdres == null && (dtsl.Rows[i]["code3"].GetType() != typeof(DBNull))) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["code3"]).Trim()));
                                     }
                                     else
                                     {
                                         if ((int)dtsl.Rows[i]["id_1"] > 0)
                                         {
                                             adrAdres = currSession.FindObject<Adres>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_1"]));
-                                            if (adrAdres == null) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["f.code"]).Trim()));
+                                            if (adrAdres == null && (dtsl.Rows[i]["code4"].GetType() != typeof(DBNull))) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["code4"]).Trim()));
                                         }
                                         else adrAdres = null;
                                     }
@@ -1144,45 +1146,42 @@ namespace talvefen
                             objh.gast = currSession.FindObject<TypeSpr>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_tipgaz"]));
                             objh.heatt = currSession.FindObject<TypeSpr>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_tipotop"]));
 
-                            // The section is looked up by object key, not by "old". So id_zm is
-                            // taken as the Oid of a Section here, unlike the "old"-based lookups
-                            // elsewhere.
-                            objh.section = currSession.GetObjectByKey<Section>((int)dtsl.Rows[i]["id_zm"]);
+                            objh.section = currSession.FindObject<Section>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_zm"]));
 
                             // Same deepest-level-first address choice as for Farmbase. When no
-                            // level id is positive, adrAdres keeps the value from the previous
-                            // house, because it is not reset inside this branch.
+                            // level id is positive, the house gets no address.
                             if ((int)dtsl.Rows[i]["id_5"] > 0)
                             {
                                 adrAdres = currSession.FindObject<Adres>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_5"]));
-                                if (adrAdres == null) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["b.code"]).Trim()));
+                                if (adrAdres == null && (dtsl.Rows[i]["code"].GetType() != typeof(DBNull))) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["code"]).Trim()));
                             }
                             else
                             {
                                 if ((int)dtsl.Rows[i]["id_4"] > 0)
                                 {
                                     adrAdres = currSession.FindObject<Adres>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_4"]));
-                                    if (adrAdres == null) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["c.code"]).Trim()));
+                                    if (adrAdres == null && (dtsl.Rows[i]["code1"].GetType() != typeof(DBNull))) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["code1"]).Trim()));
                                 }
                                 else
                                 {
                                     if ((int)dtsl.Rows[i]["id_3"] > 0)
                                     {
                                         adrAdres = currSession.FindObject<Adres>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_3"]));
-                                        if (adrAdres == null) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["d.code"]).Trim()));
+                                        if (adrAdres == null && (dtsl.Rows[i]["code2"].GetType() != typeof(DBNull))) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["code2"]).Trim()));
                                     }
                                     else
                                     {
                                         if ((int)dtsl.Rows[i]["id_2"] > 0)
                                         {
                                             adrAdres = currSession.FindObject<Adres>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_2"]));
-                                            if (adrAdres == null) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["e.code"]).Trim()));
+                                            if (adrAdres == null && (dtsl.Rows[i]["code3"].GetType() != typeof(DBNull))) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["code3"]).Trim()));
                                         }
                                         else if ((int)dtsl.Rows[i]["id_1"] > 0)
                                         {
                                             adrAdres = currSession.FindObject<Adres>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_1"]));
-                                            if (adrAdres == null) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["f.code"]).Trim()));
+                                            if (adrAdres == null && (dtsl.Rows[i]["code4"].GetType() != typeof(DBNull))) adrAdres = currSession.FindObject<Adres>(new BinaryOperator("code", ((string)dtsl.Rows[i]["code4"]).Trim()));
                                         }
+                                        else adrAdres = null;
                                     }
                                 }
                             }
@@ -1655,7 +1654,7 @@ namespace talvefen
                             dtype = currSession.FindObject<DType>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_doctip"])),
                             series = ((string)dtsl.Rows[i]["docser"]).Trim(),
                             num = ((string)dtsl.Rows[i]["docnum"]).Trim(),
-                            given = currSession.FindObject<TypeSpr>(new BinaryOperator("sname", (string)dtsl.Rows[i]["docvedan"])),
+                            given = currSession.FindObject<TypeSpr>(new BinaryOperator("sname", ((string)dtsl.Rows[i]["docvedan"]).Trim())),
                             area = (double)dtsl.Rows[i]["arenploch"],
                             taxt = currSession.FindObject<TypeSpr>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_nalvid"])),
                             taxpayert = currSession.FindObject<TypeSpr>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_nalkat"])),
@@ -2072,9 +2071,9 @@ namespace talvefen
                             onames2 = ((string)dtsl.Rows[i]["mil2_namef_old"]).Trim(),
                             names2 = ((string)dtsl.Rows[i]["mil2_namef"]).Trim(),
                             rplace = ((string)dtsl.Rows[i]["cadres"]).Trim(),
-                            ddate = (DateTime)dtsl.Rows[i]["doc_date"],
-                            adate=(DateTime)dtsl.Rows[i]["act_date"],
-                            bdate = (DateTime)dtsl.Rows[i]["mil1_daterod"],
+                            ddate = dtsl.Rows[i]["doc_date"].GetType() == typeof(DBNull) ? new DateTime() : (DateTime)dtsl.Rows[i]["doc_date"],
+                            adate=dtsl.Rows[i]["act_date"].GetType() == typeof(DBNull) ? new DateTime() : (DateTime)dtsl.Rows[i]["act_date"],
+                            bdate = dtsl.Rows[i]["mil1_daterod"].GetType() == typeof(DBNull) ? new DateTime() : (DateTime)dtsl.Rows[i]["mil1_daterod"],
                             p1 = currSession.FindObject<People>(new BinaryOperator("old",(int)dtsl.Rows[i]["id_mil1"])),
                             p2 = currSession.FindObject<People>(new BinaryOperator("old",(int)dtsl.Rows[i]["id_mil2"])),
                             sex=(bool)dtsl.Rows[i]["mil1_pol"],
@@ -2279,6 +2278,7 @@ namespace talvefen
                 Conn = OleDbConn(Path.GetFullPath(path));
                 Conn.Open();
 
+                using (Conn)
                 using (Session currSession = SOLRILIAGlobal.oXpo.Get_Session())
                 {
                     DataTable dtsl = new DataTable();

@@ -85,7 +85,7 @@ namespace talvefen
 
 			foreach (DevExpress.Xpo.Metadata.XPMemberInfo mi in xpCollection.ObjectClassInfo.PersistentProperties)
 			{
-				DataColumn dc = new DataColumn(mi.Name, mi.MemberType);
+				DataColumn dc = new DataColumn(mi.Name, Nullable.GetUnderlyingType(mi.MemberType) ?? mi.MemberType);
 				dc.AllowDBNull = true;
 				dt.Columns.Add(dc);
 				propCount++;
@@ -118,9 +118,9 @@ namespace talvefen
 
 			foreach (DevExpress.Xpo.ViewProperty viewProperty in xpView.Properties)
 			{
-				// Column types come from the first record, so the view must hold at least one
-				// record before this is called.
-				System.ComponentModel.PropertyDescriptor pd = ((System.ComponentModel.ICustomTypeDescriptor)xpView[0]).GetProperties()[viewProperty.Name];
+				// Column types come from the view's own properties, so an empty view gives an
+				// empty table.
+				System.ComponentModel.PropertyDescriptor pd = ((System.ComponentModel.ITypedList)xpView).GetItemProperties(null)[viewProperty.Name];
 				DataColumn dc = new DataColumn(viewProperty.Name, pd.PropertyType);
 				dc.AllowDBNull = true;
 				dt.Columns.Add(dc);
@@ -148,11 +148,9 @@ namespace talvefen
 
         public DevExpress.Xpo.Session Get_SessionLocal(String conn_string = ""){
             if (_SessionStoreLocal != null && _SessionStoreLocal.IsConnected) return _SessionStoreLocal;
-            using (DevExpress.Xpo.IDataLayer dl = new DevExpress.Xpo.SimpleDataLayer(DevExpress.Xpo.XpoDefault.GetConnectionProvider(conn_string == string.Empty?Connection_stringLocal:conn_string, DevExpress.Xpo.DB.AutoCreateOption.None)))
-            {
-                DevExpress.Xpo.Session sess = new DevExpress.Xpo.Session(dl);
-                return sess;
-            }
+            DevExpress.Xpo.IDataLayer dl = new DevExpress.Xpo.SimpleDataLayer(DevExpress.Xpo.XpoDefault.GetConnectionProvider(conn_string == string.Empty?Connection_stringLocal:conn_string, DevExpress.Xpo.DB.AutoCreateOption.None));
+            DevExpress.Xpo.Session sess = new DevExpress.Xpo.Session(dl);
+            return sess;
         }
 
         public DevExpress.Xpo.Session Get_Session(String url_or_connectionstring = "",bool fl_new_sess = false){
@@ -162,7 +160,7 @@ namespace talvefen
                     // The XAF type dictionary tells the data layer which persistent classes the
                     // application has.
                     DevExpress.Xpo.Metadata.XPDictionary dict = DevExpress.ExpressApp.Xpo.XpoTypesInfoHelper.GetXpoTypeInfoSource().XPDictionary;
-            DevExpress.Xpo.DB.IDataStore provider = DevExpress.Xpo.XpoDefault.GetConnectionProvider(url_or_connectionstring == string.Empty ? Connection_stringSQL : url_or_connectionstring, DevExpress.Xpo.DB.AutoCreateOption.None);
+            DevExpress.Xpo.DB.IDataStore provider = WebSessionFlag ? null : DevExpress.Xpo.XpoDefault.GetConnectionProvider(url_or_connectionstring == string.Empty ? Connection_stringSQL : url_or_connectionstring, DevExpress.Xpo.DB.AutoCreateOption.None);
             // With the web flag set, an empty argument falls back to Service_URL_Xpo, not
             // Connection_stringSQL.
             if (WebSessionFlag) { /* Если нужно то выбираем web провайдер */
@@ -175,11 +173,9 @@ namespace talvefen
 
 		public DevExpress.Xpo.Session Get_SessionSync(String url)
 		{
-			using (DevExpress.Xpo.IDataLayer dl = new DevExpress.Xpo.SimpleDataLayer(new PulsWebDataStore(url)))
-			{
-				DevExpress.Xpo.Session sess = new DevExpress.Xpo.Session(dl);
-				return sess;
-			}
+			DevExpress.Xpo.IDataLayer dl = new DevExpress.Xpo.SimpleDataLayer(new PulsWebDataStore(url));
+			DevExpress.Xpo.Session sess = new DevExpress.Xpo.Session(dl);
+			return sess;
 		}
 
 

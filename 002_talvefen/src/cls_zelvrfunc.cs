@@ -32,7 +32,7 @@ namespace talvefen
         /// <summary>
         /// Returns true if any object still refers to the object with the given Oid through a field
         /// listed in set_BaseStructure for this type. A non-empty param limits the check to rows
-        /// with that param, e.g. one TypeSpr list.
+        /// with that param, e.g. one TypeSpr list; rows without a param always count.
         /// </summary>
         public bool FindObject(Type type, int id, string param = "")
         {
@@ -41,7 +41,7 @@ namespace talvefen
             XPCollection<set_BaseStructure> s = new XPCollection<set_BaseStructure>(_sess, new BinaryOperator("fieldclass", type.Name));
 
             foreach (set_BaseStructure q in s)
-                if (param == "" || q.param == param)
+                if (param == "" || q.param == null || q.param == param)
                     {
                         // Each structure row names a referencing class and field; the query
                         // matches objects whose field points at Oid id.
@@ -64,7 +64,7 @@ namespace talvefen
             XPCollection<set_BaseStructure> s = new XPCollection<set_BaseStructure>(_sess, new BinaryOperator("fieldclass", type.Name));
 
             foreach (set_BaseStructure q in s)
-                if (param == "" || q.param == param)
+                if (param == "" || q.param == null || q.param == param)
                 {
                     o_XPCollection = new XPCollection(_sess, Type.GetType("talvefen." + q.objectclass), new BinaryOperator(q.fieldname + ".Oid", id));
 
@@ -326,6 +326,7 @@ namespace talvefen
                 if (q is DevExpress.XtraGrid.GridControl && q.Tag != null)
                 {
                     t = Type.GetType("talvefen." + ((string)q.Tag).Split('.')[0]);
+                    sort = "Oid";
 
                     switch (t.Name)
                     {
@@ -588,7 +589,7 @@ namespace talvefen
                 // The delete asks for confirmation only when references exist; otherwise it
                 // proceeds right away. Links are cleared first so that no referrer still points at
                 // the deleted row.
-                if (!FindObject(o.GetType(), o.Oid, ((string)og.Tag).Split('.')[1]) || XtraMessageBox.Show("Элемент справочника \"" + o.ToString() + "\" используется в других объектах. Вы действительно хотите его удалить?", " Сообщение", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                if (o != null && (!FindObject(o.GetType(), o.Oid, ((string)og.Tag).Split('.')[1]) || XtraMessageBox.Show("Элемент справочника \"" + o.ToString() + "\" используется в других объектах. Вы действительно хотите его удалить?", " Сообщение", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes))
                 {
                     ClearLinks(o.GetType(), o.Oid, ((string)og.Tag).Split('.')[1]);
                     _sess.Delete(o);

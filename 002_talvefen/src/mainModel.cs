@@ -665,7 +665,7 @@ namespace talvefen
 
         public override string ToString()
         {
-            return p + ": " + itype == "П" ? "Прибытие" : "Выбытие " + date;
+            return p + ": " + (itype == 1 ? "Прибытие " : "Выбытие ") + date;
         }
 
         /// <summary>
