@@ -162,8 +162,8 @@ namespace talvefen
                     }
 
                     // The charts are built only when the table has rows. With an empty result the
-                    // grid is left without a data source and the charts and radio items are
-                    // cleared.
+                    // grid is left without a data source, the charts are cleared and the radio
+                    // items hidden.
                     Load_BarChart((DataTable)gridControlStats.DataSource);
                     Load_PieChart((DataTable)gridControlStats.DataSource);
                 }
