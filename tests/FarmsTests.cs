@@ -116,7 +116,7 @@ namespace Tests
                 // The departed member's row is coloured, the head's is not.
                 var styles = new[] { new RowStyleEventArgs(0), new RowStyleEventArgs(1) };
                 foreach (var e in styles)
-                    form.GetType().GetMethod("gridView2_RowStyle", Any).Invoke(form, new object[] { people, e });
+                    form.GetType().GetMethod("gridViewPeople_RowStyle", Any).Invoke(form, new object[] { people, e });
                 Assert.Equal(new[] { false, true }, styles.Select(e => e.Appearance.BackColor == System.Drawing.Color.Salmon));
                 Assert.Equal("3", cattle.GetRowCellValue(0, "year-1").ToString());
                 using (Session s = Sess())

@@ -29,14 +29,14 @@ namespace obbeVel
 
             int fileLength = (int)webRS.ContentLength;
             byte[] buffer = new byte[fileLength];
-            int readDate;
-            int status = 0;
+            int bytesRead;
+            int totalRead = 0;
 
-            while (status < fileLength)
+            while (totalRead < fileLength)
             {
-                readDate = webRS.GetResponseStream().Read(buffer, 0, fileLength);
-                status += readDate;
-                tmpFile.Write(buffer, 0, readDate);
+                bytesRead = webRS.GetResponseStream().Read(buffer, 0, fileLength);
+                totalRead += bytesRead;
+                tmpFile.Write(buffer, 0, bytesRead);
             }
             tmpFile.Close();
 

@@ -678,8 +678,8 @@ namespace talvefen
 					if (((DevExpress.XtraEditors.SimpleButton)sender).Name.EndsWith("2"))
 						grid = gridControl2;
 					string mode = ((DevExpress.XtraEditors.SimpleButton)sender).Tag.ToString();
-					cls_zelvrfunc dmt = new cls_zelvrfunc(null);
-					dmt.Edit(grid, mode);
+					cls_zelvrfunc func = new cls_zelvrfunc(null);
+					func.Edit(grid, mode);
                     // The grid is reloaded afterwards so it shows the saved change.
                     LoadGrid(grid);
                     

@@ -191,7 +191,7 @@ namespace talvefen
             this.Name = "EditTypeSpr";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Редактирование справочника";
-            this.Load += new System.EventHandler(this.EditCatalog_Load);
+            this.Load += new System.EventHandler(this.EditTypeSpr_Load);
             ((System.ComponentModel.ISupportInitialize)(this.textEdit1.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit2.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).EndInit();

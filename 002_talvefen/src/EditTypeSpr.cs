@@ -25,7 +25,7 @@ namespace talvefen
         public int Id
         { get { return _Id; }
         }
-        private void EditCatalog_Load(object sender, EventArgs e)
+        private void EditTypeSpr_Load(object sender, EventArgs e)
         {
             try
             {

@@ -379,7 +379,7 @@ namespace talvefen
             this.gridViewFarms.OptionsView.ShowFooter = true;
             this.gridViewFarms.OptionsView.ShowGroupPanel = false;
             this.gridViewFarms.RowStyle += new DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(this.gridViewFarms_RowStyle);
-            this.gridViewFarms.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
+            this.gridViewFarms.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridViewFarms_FocusedRowChanged);
             this.gridViewFarms.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gridViewFarms_RowClick);
             this.gridViewFarms.DoubleClick += new System.EventHandler(this.FarmEdit);
             // 
@@ -499,7 +499,7 @@ namespace talvefen
             this.gridViewPeople.OptionsBehavior.Editable = false;
             this.gridViewPeople.OptionsSelection.EnableAppearanceFocusedRow = false;
             this.gridViewPeople.OptionsView.ShowGroupPanel = false;
-            this.gridViewPeople.RowStyle += new DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(this.gridView2_RowStyle);
+            this.gridViewPeople.RowStyle += new DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(this.gridViewPeople_RowStyle);
             this.gridViewPeople.DoubleClick += new System.EventHandler(this.gridViewPeople_DoubleClick);
             // 
             // panelControl2

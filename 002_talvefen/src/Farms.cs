@@ -794,7 +794,7 @@ namespace talvefen
             }
         }
 
-        private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        private void gridViewFarms_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             using (Session ses = SOLRILIAGlobal.oXpo.Get_Session(""))
                 Load_Grids(ses);
@@ -818,7 +818,7 @@ namespace talvefen
             }
         }
 
-        private void gridView2_RowStyle(object sender, RowStyleEventArgs e)
+        private void gridViewPeople_RowStyle(object sender, RowStyleEventArgs e)
         {
             GridView view = sender as GridView;
 
@@ -1128,7 +1128,7 @@ namespace talvefen
         {
             // HighPriority lets these colours override the focused-row appearance, so a selected
             // row stays visibly marked while the move panel is open.
-            Color rosy_brown = System.Drawing.ColorTranslator.FromHtml("#FFEFBA");
+            Color selected_color = System.Drawing.ColorTranslator.FromHtml("#FFEFBA");
             GridView view = sender as GridView;
 
             if (panelControlFarmMove.Visible)
@@ -1138,7 +1138,7 @@ namespace talvefen
 
                 if (_SelectedRows.Contains(e.RowHandle))
                 {
-                    e.Appearance.BackColor = rosy_brown;
+                    e.Appearance.BackColor = selected_color;
                     e.Appearance.BackColor2 = Color.White;
                 }
                 else

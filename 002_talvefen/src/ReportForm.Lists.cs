@@ -290,10 +290,10 @@ namespace talvefen
                     {
                         VehicleTypeScope ts = new VehicleTypeScope { type = vt.First().vehiclet, scope = scope };
                         DataRow row = cars.Rows.Add(++k, vt.Key == "" ? "Вид не указан" : vt.Key);
-                        for (int back = 4; back >= 0; back--) row[6 - back] = coll_vehicle.Count(new VehicleTypeYearScope { i = back, typeScope = ts }.WasTypeRegisteredYearsAgo);
+                        for (int back = 4; back >= 0; back--) row[6 - back] = coll_vehicle.Count(new VehicleTypeYearScope { yearsAgo = back, typeScope = ts }.WasTypeRegisteredYearsAgo);
                     }
                     DataRow held = cars.Rows.Add("", "Всего");
-                    for (int back = 4; back >= 0; back--) held[6 - back] = coll_vehicle.Count(new VehicleYearScope { i = back, scope = scope }.WasRegisteredYearsAgo);
+                    for (int back = 4; back >= 0; back--) held[6 - back] = coll_vehicle.Count(new VehicleYearScope { yearsAgo = back, scope = scope }.WasRegisteredYearsAgo);
                     break;
 
                 case "022":
@@ -313,7 +313,7 @@ namespace talvefen
                     cattle = Cattles(sess);
                     coll_section = new XPCollection<Section>(sess, cr_place);
                     coll_vehicle = new XPCollection<Vehicle>(sess, cr_place);
-                    VehicleYearScope now = new VehicleYearScope { i = 0, scope = scope };
+                    VehicleYearScope now = new VehicleYearScope { yearsAgo = 0, scope = scope };
                     List<TypeSpr> groups = new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "CattleCategory")).OrderBy(sl.TypeName1).ToList();
                     foreach (Farmbase f in farms)
                     {
@@ -377,13 +377,13 @@ namespace talvefen
         /// Book, town and street criteria on the farm at the given path ("farm." or "" for a
         /// Farmbase); a filter left empty gives null, which GroupOperator skips.
         /// </summary>
-        private CriteriaOperator[] Place(string farm, Session sess)
+        private CriteriaOperator[] Place(string prefix, Session sess)
         {
             return new CriteriaOperator[]
             {
-                comboBook.EditValue == null ? null : new BinaryOperator(farm + "book.Oid", ((ComboBoxItem)comboBook.EditValue).id),
-                comboTown.EditValue == null ? null : new BinaryOperator(farm + "adres.parent_guid", sess.GetObjectByKey<Adres>(((ComboBoxItem)comboTown.EditValue).id).guid),
-                comboStreet.EditValue == null ? null : new BinaryOperator(farm + "adres.Oid", ((ComboBoxItem)comboStreet.EditValue).id)
+                comboBook.EditValue == null ? null : new BinaryOperator(prefix + "book.Oid", ((ComboBoxItem)comboBook.EditValue).id),
+                comboTown.EditValue == null ? null : new BinaryOperator(prefix + "adres.parent_guid", sess.GetObjectByKey<Adres>(((ComboBoxItem)comboTown.EditValue).id).guid),
+                comboStreet.EditValue == null ? null : new BinaryOperator(prefix + "adres.Oid", ((ComboBoxItem)comboStreet.EditValue).id)
             };
         }
 

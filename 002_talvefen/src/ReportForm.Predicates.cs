@@ -429,15 +429,15 @@ namespace talvefen
 
 		private sealed class VehicleYearScope
 		{
-			public int i;
+			public int yearsAgo;
 			public ReportForm.ReportScope scope;
 			internal bool WasRegisteredYearsAgo(Vehicle x)
 			{
-				// A vehicle counts as held i years before the report date when it was registered
+				// A vehicle counts as held yearsAgo years before the report date when it was registered
 				// strictly before that day and either has no deregistration date (MinValue) or was
 				// deregistered strictly after it. For example, with a report date of 2020-05-10
-				// and i = 2, the cutoff is 2018-05-10.
-				return x.date1 < this.scope.form.date.Date.AddYears(-this.i) && (x.date2 == DateTime.MinValue || x.date2 > this.scope.form.date.Date.AddYears(-this.i));
+				// and yearsAgo = 2, the cutoff is 2018-05-10.
+				return x.date1 < this.scope.form.date.Date.AddYears(-this.yearsAgo) && (x.date2 == DateTime.MinValue || x.date2 > this.scope.form.date.Date.AddYears(-this.yearsAgo));
 			}
 		}
 
@@ -449,13 +449,13 @@ namespace talvefen
 
 		private sealed class VehicleTypeYearScope
 		{
-			public int i;
+			public int yearsAgo;
 			public ReportForm.VehicleTypeScope typeScope;
 			internal bool WasTypeRegisteredYearsAgo(Vehicle x)
 			{
 				// Same holding window as WasRegisteredYearsAgo, restricted to one vehicle type by
 				// reference equality.
-				return x.date1 < this.typeScope.scope.form.date.Date.AddYears(-this.i) && (x.date2 == DateTime.MinValue || x.date2 > this.typeScope.scope.form.date.Date.AddYears(-this.i)) && x.vehiclet == this.typeScope.type;
+				return x.date1 < this.typeScope.scope.form.date.Date.AddYears(-this.yearsAgo) && (x.date2 == DateTime.MinValue || x.date2 > this.typeScope.scope.form.date.Date.AddYears(-this.yearsAgo)) && x.vehiclet == this.typeScope.type;
 			}
 		}
 

@@ -207,7 +207,7 @@ namespace talvefen
         private void AddVehicles(DataSet ds, Session sess, Farmbase farm)
         {
             DataTable dt = NewTable(ds, 5);
-            VehicleYearScope held = new VehicleYearScope { i = 0, scope = new ReportScope { sess = sess, form = this } };
+            VehicleYearScope held = new VehicleYearScope { yearsAgo = 0, scope = new ReportScope { sess = sess, form = this } };
             coll_vehicle = new XPCollection<Vehicle>(sess, new BinaryOperator("farm.Oid", farm.Oid));
             foreach (Vehicle v in coll_vehicle.Where(held.WasRegisteredYearsAgo).OrderBy(StaticLambdas.Instance.VehicleTypeName))
                 dt.Rows.Add(dt.Rows.Count + 1, StaticLambdas.Instance.VehicleTypeName(v), v.modelt?.ToString(), v.num, DateText(v.date1));
