@@ -628,7 +628,7 @@ namespace talvefen
                     
                     if (_Mode == "People")
                     {
-                        People p = session.GetObjectByKey<People>((int)((DevExpress.XtraGrid.Views.Grid.GridView)gridView).GetFocusedRowCellValue("Oid"));
+                        People p = session.GetObjectByKey<People>((int)gridView.GetFocusedRowCellValue("Oid"));
                         // Every field of class People listed in set_BaseStructure is cleared on
                         // the objects that point at this person. This happens before the delete,
                         // so no saved record keeps a link to the purged person.

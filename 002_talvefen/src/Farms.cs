@@ -1129,7 +1129,6 @@ namespace talvefen
             // HighPriority lets these colours override the focused-row appearance, so a selected
             // row stays visibly marked while the move panel is open.
             Color selected_color = System.Drawing.ColorTranslator.FromHtml("#FFEFBA");
-            GridView view = sender as GridView;
 
             if (panelControlFarmMove.Visible)
             {

@@ -114,7 +114,7 @@ namespace talvefen
                             ComboBoxItem cbi = new ComboBoxItem();
                             foreach (Farmlist fl in xfl)
                             {
-                                cbi = new ComboBoxItem(fl.p.Oid, ((People)fl.p).ToString());
+                                cbi = new ComboBoxItem(fl.p.Oid, fl.p.ToString());
                                 comboP.Properties.Items.Add(cbi);
                                 if (fl.Oid == _fl) comboP.SelectedItem = cbi;
                             }
@@ -554,8 +554,8 @@ namespace talvefen
          
                 // The age and sex filters are shown only for the three reports named here; the
                 // match is on the display caption, so renaming a node in LoadTree hides its panel.
-                if (rep.Contains((string)treeListReport.FocusedNode[0].ToString())) panelControl4.Visible = true; else panelControl4.Visible = false;
-                if (rep2.Contains((string)treeListReport.FocusedNode[0].ToString())) panelControl5.Visible = true; else panelControl5.Visible = false;
+                if (rep.Contains(treeListReport.FocusedNode[0].ToString())) panelControl4.Visible = true; else panelControl4.Visible = false;
+                if (rep2.Contains(treeListReport.FocusedNode[0].ToString())) panelControl5.Visible = true; else panelControl5.Visible = false;
 
                 // When a report has no preview file, the viewer is cleared so the previous
                 // report's PDF is not left on screen.

@@ -305,8 +305,7 @@ namespace talvefen
         /// </summary>
         private void Stats_SizeChanged(object sender, EventArgs e)
         {
-            double screenWidth = splitContainerControl3.Size.Width/2;
-            splitContainerControl3.SplitterPosition = (int)Math.Floor(screenWidth);
+            splitContainerControl3.SplitterPosition = splitContainerControl3.Size.Width / 2;
         }
 
         /// <summary>

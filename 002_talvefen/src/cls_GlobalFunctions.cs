@@ -11,9 +11,6 @@ namespace talvefen
     /// * </summary>
     class cls_GlobalFunctions
     {
-        public cls_GlobalFunctions()
-        {
-        }
         /// <summary>
         /// Записывает массив байтов в бинарный файл
         /// </summary>
@@ -28,7 +25,7 @@ namespace talvefen
                 using (FileStream oFile = new FileStream(file_name, FileMode.Create,
                     FileAccess.Write))
                 {
-                    BinaryWriter sw = new BinaryWriter((Stream)oFile);
+                    BinaryWriter sw = new BinaryWriter(oFile);
                     sw.Write(buffer);
                     sw.Close();
                     oFile.Close();
@@ -58,7 +55,7 @@ namespace talvefen
                 using (FileStream oFile = new FileStream(file_name, FileMode.Open,
                     FileAccess.Read))
                 {
-                    BinaryReader sr = new BinaryReader((Stream)oFile);
+                    BinaryReader sr = new BinaryReader(oFile);
                     FileInfo x = new FileInfo(file_name);
                     long lFileSize = x.Length;
                     // The cast to int limits files to under 2 GB; larger sizes give a wrong length.

@@ -287,10 +287,6 @@ namespace talvefen
             return dtbl;
         }
 
-        public cls_Kladr()
-        {
-        }
-
         //конвертация
         public void GetStreetsTable()
         {
@@ -826,7 +822,7 @@ namespace talvefen
                             type = ((int)dtsl.Rows[i]["tip"] == 1 ? "Учеба" : ((int)dtsl.Rows[i]["tip"] == 2 ? "Работа" : ((int)dtsl.Rows[i]["tip"] == 3 ? "Пенсия" : ((int)dtsl.Rows[i]["tip"] == 4 ? "Безработность" : ((int)dtsl.Rows[i]["tip"] == 5 ? "Домашнее хозяйство" : ""))))),
                             itype = (int)dtsl.Rows[i]["tip"],
                             end = (bool)dtsl.Rows[i]["fl_end"],
-                            capable = (bool)!(bool)dtsl.Rows[i]["fl_not_work"],
+                            capable = !(bool)dtsl.Rows[i]["fl_not_work"],
                             colleget = currSession.FindObject<TypeSpr>(new BinaryOperator("old", (int)dtsl.Rows[i]["id_3"]))
                         });
                         if (dtsl.Rows[i]["datest"].GetType() != typeof(DBNull) && Convert.ToDateTime(dtsl.Rows[i]["datest"]) != new DateTime(1899, 12, 30)) colBusiness[i].date1 = Convert.ToDateTime(dtsl.Rows[i]["datest"]);
@@ -2294,7 +2290,7 @@ namespace talvefen
                         {
                             // Every Farmlist row of the person gets the same flag, whichever
                             // household it belongs to.
-                            foreach(Farmlist fl in new XPCollection<Farmlist>(currSession, new BinaryOperator("p", (People)p)))
+                            foreach(Farmlist fl in new XPCollection<Farmlist>(currSession, new BinaryOperator("p", p)))
                             {
                                 fl.resident = ((bool)dtsl.Rows[i]["proj"]==false);
                                 currSession.Save(fl);

@@ -442,7 +442,7 @@ namespace talvefen
                             f2 = new string[] { " ", "Военная часть", "Должность", "Начало", "Окончание" };
                             break;
                         case "TypeSpr":
-                            c = new BinaryOperator("type", ((string)q.Tag).Split('.')[1].ToString());
+                            c = new BinaryOperator("type", ((string)q.Tag).Split('.')[1]);
                             f = new string[] { "sname", "fname" };
                             f2 = new string[] { "Краткое наименовнаие", "Полное наименование" };
                             break;
@@ -598,7 +598,7 @@ namespace talvefen
                 }
 
                 if (og.FindForm().GetType().Name != "Farms")
-                    FormFillGrids((XtraForm)og.FindForm(), Convert.ToInt32(((PropertyInfo)((XtraForm)og.FindForm()).GetType().GetMember("Id")[0]).GetValue(og.FindForm(), null)));
+                    FormFillGrids((XtraForm)og.FindForm(), Convert.ToInt32(((PropertyInfo)og.FindForm().GetType().GetMember("Id")[0]).GetValue(og.FindForm(), null)));
             }
             else
             {
@@ -629,7 +629,7 @@ namespace talvefen
                         d = new object[] { row, Convert.ToInt32(((string)og.Tag).Split('.')[1]), Convert.ToInt32(((string)og.Tag).Split('.')[2]) };
                         break;
                     default:
-                        d = new object[] { row, Convert.ToInt32(((PropertyInfo)((XtraForm)og.FindForm()).GetType().GetMember("Id")[0]).GetValue(og.FindForm(), null)) };
+                        d = new object[] { row, Convert.ToInt32(((PropertyInfo)og.FindForm().GetType().GetMember("Id")[0]).GetValue(og.FindForm(), null)) };
                         break;
                 }
 
@@ -638,7 +638,7 @@ namespace talvefen
 
                 // Farms forms are not refreshed here after OK.
                 if (o_dyn.DialogResult == DialogResult.OK && og.FindForm().GetType().Name != "Farms")
-                    FormFillGrids((XtraForm)og.FindForm(), Convert.ToInt32(((PropertyInfo)((XtraForm)og.FindForm()).GetType().GetMember("Id")[0]).GetValue(og.FindForm(), null)));
+                    FormFillGrids((XtraForm)og.FindForm(), Convert.ToInt32(((PropertyInfo)og.FindForm().GetType().GetMember("Id")[0]).GetValue(og.FindForm(), null)));
             }
         }
 
