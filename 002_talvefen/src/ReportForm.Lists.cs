@@ -34,9 +34,9 @@ namespace talvefen
             coll_fb = new XPCollection<Farmbase>(sess, new GroupOperator(GroupOperatorType.And, Place("", sess)));
             // The people of the chosen places, leavers too: moves, work and military rows are theirs.
             coll_fl_raw = new XPCollection<Farmlist>(sess, cr_place);
-            ps = (new[] { "019", "020" }.Contains(code) ? coll_fl_raw : (IEnumerable<Farmlist>)coll_fl).Select(sl.ResidentPerson).Distinct().ToList();
+            ps = (new[] { "019", "020" }.Contains(code) ? coll_fl_raw : coll_fl).Select(sl.ResidentPerson).Distinct().ToList();
             List<Farmlist> people = coll_fl.OrderBy(sl.FarmAccountLength).ThenBy(sl.FarmAccount).ThenBy(sl.FarmOid).ThenByDescending(x => x.head).ThenBy(sl.ResidentName).ToList();
-            List<Farmbase> farms = coll_fb.OrderBy(sl.AccountLength1).ThenBy(sl.Account1).ToList();
+            List<Farmbase> farms = coll_fb.OrderBy(sl.AccountLength).ThenBy(sl.Account).ToList();
             // Farms and residents with an address, for the counts by town.
             List<Farmbase> placedFarms = coll_fb.Where(x => x.adres != null).ToList();
             List<Farmlist> placed = coll_fl.Where(x => x.farm.adres != null).ToList();
@@ -119,7 +119,7 @@ namespace talvefen
                 case "008":
                     // №, name, birth date, education, address of the people with higher education.
                     coll_business = new XPCollection<Business>(sess, new BinaryOperator("itype", 1));
-                    foreach (Business b in coll_business.Where(IsSelectedPersonBusiness).Where(x => x.educationt?.fname != null && x.educationt.fname.ToLower().Contains("высш") && !x.educationt.fname.ToLower().Contains("неполн")).OrderBy(sl.BusinessPersonName1))
+                    foreach (Business b in coll_business.Where(IsSelectedPersonBusiness).Where(x => x.educationt?.fname != null && x.educationt.fname.ToLower().Contains("высш") && !x.educationt.fname.ToLower().Contains("неполн")).OrderBy(sl.BusinessPersonName))
                         dt.Rows.Add(++n, b.p.ToString(), DateText(b.p.bdate), b.ToString2(), FarmOf(b.p));
                     break;
 
@@ -134,9 +134,9 @@ namespace talvefen
                     // Each organisation (a bold row), its workers; the workers with no organisation last.
                     coll_business = new XPCollection<Business>(sess, new BinaryOperator("end", false));
                     List<Business> work = coll_business.Where(sl.IsWork).Where(IsSelectedPersonBusiness).ToList();
-                    foreach (TypeSpr o in new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "Organization")).OrderBy(sl.TypeName2))
+                    foreach (TypeSpr o in new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "Organization")).OrderBy(sl.TypeName))
                     {
-                        List<Business> staff = work.Where(x => x.organizationt == o).OrderBy(sl.BusinessPersonName1).ToList();
+                        List<Business> staff = work.Where(x => x.organizationt == o).OrderBy(sl.BusinessPersonName).ToList();
                         if (staff.Count == 0) continue;
                         Head(dt, o.fname + " (" + staff.Count + ")");
                         foreach (Business b in staff) dt.Rows.Add(++n, b.p.ToString(), DateText(b.p.bdate), b.jobt?.ToString(), FarmOf(b.p));
@@ -169,21 +169,21 @@ namespace talvefen
                     // Each kind of pension (a bold row), its pensioners; those with no kind last.
                     coll_business = new XPCollection<Business>(sess, new BinaryOperator("itype", 3));
                     List<Business> pensions = coll_business.Where(IsSelectedPersonBusiness).ToList();
-                    foreach (TypeSpr pt in new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "Pension")).OrderBy(sl.TypeName3))
+                    foreach (TypeSpr pt in new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "Pension")).OrderBy(sl.TypeName))
                     {
-                        List<Business> kind = pensions.Where(x => x.pensiont == pt).OrderBy(sl.BusinessPersonName2).ToList();
+                        List<Business> kind = pensions.Where(x => x.pensiont == pt).OrderBy(sl.BusinessPersonName).ToList();
                         if (kind.Count == 0) continue;
                         Head(dt, pt.fname + " (" + kind.Count + ")");
                         foreach (Business b in kind) dt.Rows.Add(++n, b.p.ToString(), DateText(b.p.bdate), FarmOf(b.p));
                     }
-                    List<Business> untyped = pensions.Where(sl.IsPensionWithoutType1).OrderBy(sl.PensionerName).ToList();
-                    if (pensions.Any(sl.IsPensionWithoutType2)) Head(dt, "Вид пенсии не указан (" + untyped.Count + ")");
+                    List<Business> untyped = pensions.Where(sl.IsPensionWithoutType).OrderBy(sl.PensionerName).ToList();
+                    if (pensions.Any(sl.IsPensionWithoutType)) Head(dt, "Вид пенсии не указан (" + untyped.Count + ")");
                     foreach (Business b in untyped) dt.Rows.Add(++n, b.p.ToString(), DateText(b.p.bdate), FarmOf(b.p));
                     break;
 
                 case "011":
                     // Households in address order: №, address, account, head, residents.
-                    foreach (Farmbase f in coll_fb.Where(x => x.adres != null).OrderBy(sl.StreetName).ThenBy(sl.HouseNumberLength1).ThenBy(sl.HouseNumber1).ThenBy(sl.BuildingNumber1).ThenBy(sl.FlatNumberLength1).ThenBy(sl.FlatNumber1))
+                    foreach (Farmbase f in coll_fb.Where(x => x.adres != null).OrderBy(sl.StreetName).ThenBy(sl.HouseNumberLength).ThenBy(sl.HouseNumber).ThenBy(sl.BuildingNumber).ThenBy(sl.FlatNumberLength).ThenBy(sl.FlatNumber))
                         dt.Rows.Add(++n, f.ToString(), f.account, HeadName(f), coll_fl.Count(x => x.farm == f));
                     break;
 
@@ -196,7 +196,7 @@ namespace talvefen
                 case "013":
                     // №, account, address, total and living area, residents, living area a person.
                     coll_house = Houses(sess);
-                    foreach (Farmbase f in coll_fb.OrderBy(sl.AccountLength2).ThenBy(sl.Account2))
+                    foreach (Farmbase f in coll_fb.OrderBy(sl.AccountLength).ThenBy(sl.Account))
                     {
                         double living = coll_house.Where(x => x.farm == f).Sum(x => x.larea);
                         int lives = coll_fl.Count(x => x.farm == f);
@@ -213,8 +213,8 @@ namespace talvefen
 
                 case "015":
                     coll_house = Houses(sess);
-                    TypeTable(dt, sess, "Жилой фонд", "Fund", h => h.fundt != null, MatchesFundType1);
-                    TypeTable(dt, sess, "Вид жилья", "House", h => h.houset != null, MatchesHouseType1);
+                    TypeTable(dt, sess, "Жилой фонд", "Fund", h => h.fundt != null, MatchesFundType);
+                    TypeTable(dt, sess, "Вид жилья", "House", h => h.houset != null, MatchesHouseType);
                     TypeTable(dt, sess, "Материал стен", "Wmaterial", h => h.wmaterialt != null, MatchesWallMaterialType);
                     TypeTable(dt, sess, "Электроснабжение", "Electricity", h => h.electricityt != null, MatchesElectricityType);
                     TypeTable(dt, sess, "Водоснабжение", "Water", h => h.watert != null, MatchesWaterType);
@@ -224,8 +224,8 @@ namespace talvefen
 
                 case "029":
                     coll_house = Houses(sess);
-                    TypeTable(dt, sess, null, "Hbuilding", h => h.hbuildingt != null, MatchesBuildingType1);
-                    TypeTable(NewTable(ds, 7), sess, null, "House", h => h.houset != null, MatchesHouseType2);
+                    TypeTable(dt, sess, null, "Hbuilding", h => h.hbuildingt != null, MatchesBuildingType);
+                    TypeTable(NewTable(ds, 7), sess, null, "House", h => h.houset != null, MatchesHouseType);
                     break;
 
                 case "016":
@@ -239,8 +239,8 @@ namespace talvefen
                 case "017":
                     // Each fund (a bold row), its houses: №, address, kind, total and living area,
                     // families, residents.
-                    List<int[]> funds = new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "Fund")).OrderBy(sl.TypeName1).Select(x => new[] { x.Oid }).ToList();
-                    foreach (var fund in Houses(sess).OrderBy(sl.HouseFarmTitle).GroupBy(h => { oh = h; return h.fundt == null ? null : funds.FirstOrDefault(MatchesFundType2); }).OrderBy(x => x.Key == null ? funds.Count : funds.IndexOf(x.Key)))
+                    List<int[]> funds = new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "Fund")).OrderBy(sl.TypeName).Select(x => new[] { x.Oid }).ToList();
+                    foreach (var fund in Houses(sess).OrderBy(sl.HouseFarmTitle).GroupBy(h => { oh = h; return h.fundt == null ? null : funds.FirstOrDefault(MatchesFundType); }).OrderBy(x => x.Key == null ? funds.Count : funds.IndexOf(x.Key)))
                     {
                         Head(dt, fund.Key == null ? "Жилой фонд не указан" : sess.GetObjectByKey<TypeSpr>(fund.Key[0]).fname);
                         foreach (House h in fund) dt.Rows.Add(++n, HouseAdres(h), h.houset?.ToString(), h.aarea, h.larea, h.families, coll_fl.Count(x => x.farm == h.farm));
@@ -252,7 +252,7 @@ namespace talvefen
                     // residents: №, name, birth date, relation.
                     coll_house = Houses(sess);
                     foreach (var street in coll_fb.Where(x => x.adres != null).GroupBy(sl.FarmAddress).OrderBy(x => x.Key.fname))
-                        foreach (Farmbase f in street.OrderBy(sl.HouseNumberLength2).ThenBy(sl.HouseNumber2).ThenBy(sl.BuildingNumber2).ThenBy(sl.FlatNumberLength2).ThenBy(sl.FlatNumber2))
+                        foreach (Farmbase f in street.OrderBy(sl.HouseNumberLength).ThenBy(sl.HouseNumber).ThenBy(sl.BuildingNumber).ThenBy(sl.FlatNumberLength).ThenBy(sl.FlatNumber))
                         {
                             Head(dt, f.ToString() + ", л/с " + f.account + ", жилая площадь " + coll_house.Where(x => x.farm == f).Sum(x => x.larea));
                             foreach (Farmlist fl in people.Where(x => x.farm == f)) dt.Rows.Add(++n, sl.ResidentFullName(fl), DateText(fl.p.bdate), fl.headt == null ? (fl.head ? "Глава" : "") : fl.headt.ToString());
@@ -276,9 +276,9 @@ namespace talvefen
                 case "021":
                     // Heads of each cattle kind and vehicles of each kind over the five years.
                     cattle = Cattles(sess);
-                    foreach (TypeSpr ct in new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "Cattle")).OrderBy(sl.TypeName1))
+                    foreach (TypeSpr ct in new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "Cattle")).OrderBy(sl.TypeName))
                     {
-                        List<Cattle> kept = cattle.Where(new CattleTypeScope { type = ct }.IsOfType1).ToList();
+                        List<Cattle> kept = cattle.Where(new CattleTypeScope { type = ct }.IsOfType).ToList();
                         if (kept.Count == 0) continue;
                         DataRow row = dt.Rows.Add(++n, ct.fname);
                         for (int i = 0; i < 5; i++) row[i + 2] = kept.Where(x => x.year == date.Year - 4 + i).Sum(x => x.heads);
@@ -314,12 +314,12 @@ namespace talvefen
                     coll_section = new XPCollection<Section>(sess, cr_place);
                     coll_vehicle = new XPCollection<Vehicle>(sess, cr_place);
                     VehicleYearScope now = new VehicleYearScope { yearsAgo = 0, scope = scope };
-                    List<TypeSpr> groups = new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "CattleCategory")).OrderBy(sl.TypeName1).ToList();
+                    List<TypeSpr> groups = new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "CattleCategory")).OrderBy(sl.TypeName).ToList();
                     foreach (Farmbase f in farms)
                     {
                         List<Cattle> kept = cattle.Where(x => x.farm == f && x.year == date.Year && x.cattlecategoryt != null).ToList();
                         dt.Rows.Add(++n, f.account, f.ToString(), HeadName(f), coll_section.Where(x => x.farm == f).Sum(x => x.aarea),
-                            string.Join(", ", groups.Select(g => new { g.fname, heads = kept.Where(new CattleCategoryScope { category = g }.IsInCategory2).Sum(x => x.heads) }).Where(x => x.heads > 0).Select(x => x.fname + " - " + x.heads)),
+                            string.Join(", ", groups.Select(g => new { g.fname, heads = kept.Where(new CattleCategoryScope { category = g }.IsInCategory).Sum(x => x.heads) }).Where(x => x.heads > 0).Select(x => x.fname + " - " + x.heads)),
                             coll_vehicle.Where(x => x.farm == f).Count(now.WasRegisteredYearsAgo));
                     }
                     break;
@@ -330,13 +330,13 @@ namespace talvefen
                     cattle = Cattles(sess);
                     List<Cattle> year = cattle.Where(x => x.year == date.Year && x.heads > 0).ToList();
                     XPCollection<TypeSpr> kinds = new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "Cattle"));
-                    foreach (TypeSpr g in new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "CattleCategory")).OrderBy(sl.TypeName1))
+                    foreach (TypeSpr g in new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "CattleCategory")).OrderBy(sl.TypeName))
                     {
-                        List<Cattle> grouped = year.Where(x => x.cattlecategoryt != null).Where(new CattleCategoryScope { category = g }.IsInCategory1).ToList();
+                        List<Cattle> grouped = year.Where(x => x.cattlecategoryt != null).Where(new CattleCategoryScope { category = g }.IsInCategory).ToList();
                         Head(dt, g.fname + " - " + grouped.Sum(x => x.heads));
-                        foreach (TypeSpr ct in kinds.Where(new TypeScope { ot = g }.MatchesTypeCode).OrderBy(sl.TypeName1))
+                        foreach (TypeSpr ct in kinds.Where(new TypeScope { ot = g }.MatchesTypeCode).OrderBy(sl.TypeName))
                         {
-                            List<Cattle> kept = year.Where(new CattleTypeScope { type = ct }.IsOfType2).ToList();
+                            List<Cattle> kept = year.Where(new CattleTypeScope { type = ct }.IsOfType).ToList();
                             if (kept.Count > 0) dt.Rows.Add(++n, ct.fname, kept.Select(x => x.farm).Distinct().Count(), kept.Sum(x => x.heads));
                         }
                     }
@@ -498,7 +498,7 @@ namespace talvefen
         private void TypeTable(DataTable dt, Session sess, string caption, string type, Func<House, bool> typed, Func<int[], bool> match)
         {
             if (caption != null) Head(dt, caption);
-            List<int[]> keys = new XPCollection<TypeSpr>(sess, new BinaryOperator("type", type)).OrderBy(StaticLambdas.Instance.TypeName1).Select(x => new[] { x.Oid, 0, 0 }).ToList();
+            List<int[]> keys = new XPCollection<TypeSpr>(sess, new BinaryOperator("type", type)).OrderBy(StaticLambdas.Instance.TypeName).Select(x => new[] { x.Oid, 0, 0 }).ToList();
             Dictionary<int, double[]> area = keys.ToDictionary(StaticLambdas.Instance.FirstItem, x => new double[2]);
             foreach (House h in coll_house)
             {

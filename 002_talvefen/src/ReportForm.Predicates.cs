@@ -13,52 +13,27 @@ namespace talvefen
 		{
 			// A farm counts as large when more than four Farmlist rows in coll_fl reference it, so
 			// at least five.
-			return Enumerable.Count(this.coll_fl, (Farmlist farmlist) => farmlist.farm.Oid == farmbase.Oid) > 4;
+			return this.coll_fl.Count(farmlist => farmlist.farm.Oid == farmbase.Oid) > 4;
 		}
 
-		private bool MatchesBuildingType1(int[] x)
+		private bool MatchesBuildingType(int[] x)
 		{
 			return x[0] == this.oh.hbuildingt.Oid;
 		}
 
-		private bool MatchesBuildingType2(int[] x)
-		{
-			return x[0] == this.oh.hbuildingt.Oid;
-		}
-
-		private bool MatchesFundType1(int[] x)
+		private bool MatchesFundType(int[] x)
 		{
 			return x[0] == this.oh.fundt.Oid;
 		}
 
-		private bool MatchesFundType2(int[] x)
-		{
-			return x[0] == this.oh.fundt.Oid;
-		}
-
-		private bool MatchesHouseType1(int[] x)
+		private bool MatchesHouseType(int[] x)
 		{
 			return x[0] == this.oh.houset.Oid;
 		}
 
-		private bool MatchesHouseType2(int[] x)
-		{
-			return x[0] == this.oh.houset.Oid;
-		}
-
-		private bool MatchesSelectedType1(int[] x)
+		private bool MatchesSelectedType(int[] x)
 		{
 			return x[0] == this.ot.Oid;
-		}
-
-		private bool MatchesSelectedType2(int[] x)
-		{
-			return x[0] == this.ot.Oid;
-		}
-
-		private bool MatchesFundType3(int[] x)
-		{
-			return x[0] == this.oh.fundt.Oid;
 		}
 
 		private bool MatchesElectricityType(int[] x)
@@ -104,16 +79,13 @@ namespace talvefen
 
 		private sealed class StaticLambdas
 		{
-			public static readonly ReportForm.StaticLambdas Instance = new ReportForm.StaticLambdas();
-			public StaticLambdas()
-			{
-			}
+			public static readonly StaticLambdas Instance = new StaticLambdas();
 			internal bool HasSecondPerson(Family x)
 			{
 				return x.p2 != null;
 			}
 
-			internal string TypeName1(TypeSpr x)
+			internal string TypeName(TypeSpr x)
 			{
 				return x.fname;
 			}
@@ -170,35 +142,20 @@ namespace talvefen
 				return x.farm.Oid;
 			}
 
-			internal int AccountLength1(Farmbase x)
+			internal int AccountLength(Farmbase x)
 			{
 				return x.account.Length;
 			}
 
-			internal string Account1(Farmbase x)
+			internal string Account(Farmbase x)
 			{
 				return x.account;
 			}
 
-			internal int AccountLength2(Farmbase x)
-			{
-				return x.account.Length;
-			}
-
-			internal string Account2(Farmbase x)
-			{
-				return x.account;
-			}
-
-			internal bool IsSecondCellEmpty1(DataRow w)
+			internal bool IsSecondCellEmpty(DataRow w)
 			{
 				// True for a null, empty or whitespace-only second cell. The row must have at
 				// least two columns.
-				return string.IsNullOrWhiteSpace(w.ItemArray[1]?.ToString());
-			}
-
-			internal bool IsSecondCellEmpty2(DataRow w)
-			{
 				return string.IsNullOrWhiteSpace(w.ItemArray[1]?.ToString());
 			}
 
@@ -212,28 +169,28 @@ namespace talvefen
 				return x.adres.sname;
 			}
 
-			internal int HouseNumberLength1(Farmbase x)
+			internal int HouseNumberLength(Farmbase x)
 			{
 				// A null house number throws here, and flatn is used the same way below.
 				return x.housen.Length;
 			}
 
-			internal string HouseNumber1(Farmbase x)
+			internal string HouseNumber(Farmbase x)
 			{
 				return x.housen;
 			}
 
-			internal string BuildingNumber1(Farmbase x)
+			internal string BuildingNumber(Farmbase x)
 			{
 				return x.buildingn;
 			}
 
-			internal int FlatNumberLength1(Farmbase x)
+			internal int FlatNumberLength(Farmbase x)
 			{
 				return x.flatn.Length;
 			}
 
-			internal string FlatNumber1(Farmbase x)
+			internal string FlatNumber(Farmbase x)
 			{
 				return x.flatn;
 			}
@@ -283,12 +240,7 @@ namespace talvefen
 				return x.p.ToString();
 			}
 
-			internal string TypeName2(TypeSpr x)
-			{
-				return x.fname;
-			}
-
-			internal string BusinessPersonName1(Business x)
+			internal string BusinessPersonName(Business x)
 			{
 				return x.p.ToString();
 			}
@@ -303,28 +255,13 @@ namespace talvefen
 				return x.p.ToString();
 			}
 
-			internal bool IsPensionWithoutType1(Business x)
+			internal bool IsPensionWithoutType(Business x)
 			{
 				// A pension row with no pension type.
 				return x.itype == 3 && x.pensiont == null;
 			}
 
-			internal bool IsPensionWithoutType2(Business x)
-			{
-				return x.itype == 3 && x.pensiont == null;
-			}
-
 			internal string PensionerName(Business x)
-			{
-				return x.p.ToString();
-			}
-
-			internal string TypeName3(TypeSpr x)
-			{
-				return x.fname;
-			}
-
-			internal string BusinessPersonName2(Business x)
 			{
 				return x.p.ToString();
 			}
@@ -349,31 +286,6 @@ namespace talvefen
 				return x.adres;
 			}
 
-			internal int HouseNumberLength2(Farmbase x)
-			{
-				return x.housen.Length;
-			}
-
-			internal string HouseNumber2(Farmbase x)
-			{
-				return x.housen;
-			}
-
-			internal string BuildingNumber2(Farmbase x)
-			{
-				return x.buildingn;
-			}
-
-			internal int FlatNumberLength2(Farmbase x)
-			{
-				return x.flatn.Length;
-			}
-
-			internal string FlatNumber2(Farmbase x)
-			{
-				return x.flatn;
-			}
-
 			internal People ResidentPerson(Farmlist s)
 			{
 				return s.p;
@@ -386,33 +298,17 @@ namespace talvefen
 			public ReportForm form;
 			internal bool MatchesBuildingTypeByCode(int[] x)
 			{
-				int typeOid = x[0];
-				Session session = this.sess;
-				GroupOperatorType groupType = GroupOperatorType.And;
-				CriteriaOperator[] operands = new BinaryOperator[]
-				{
-					new BinaryOperator("type", "HbuildingType"),
-					new BinaryOperator("info1", this.form.oh.hbuildingt.info1)
-				};
 				// Finds the reference entry of type HbuildingType whose info1 equals the selected
 				// building type's info1 and compares Oids. FindObject returns null when nothing
 				// matches, and reading .Oid then throws.
-				return typeOid == session.FindObject<TypeSpr>(new GroupOperator(groupType, operands)).Oid;
+				return x[0] == this.sess.FindObject<TypeSpr>(new GroupOperator(GroupOperatorType.And, new BinaryOperator("type", "HbuildingType"), new BinaryOperator("info1", this.form.oh.hbuildingt.info1))).Oid;
 			}
 
 			internal bool MatchesFundTypeByCode(int[] x)
 			{
-				int typeOid = x[0];
-				Session session = this.sess;
-				GroupOperatorType groupType = GroupOperatorType.And;
-				CriteriaOperator[] operands = new BinaryOperator[]
-				{
-					new BinaryOperator("type", "FundType"),
-					new BinaryOperator("info1", this.form.oh.fundt.info1)
-				};
 				// Same lookup for FundType; it throws if no FundType entry has the selected fund
 				// type's info1.
-				return typeOid == session.FindObject<TypeSpr>(new GroupOperator(groupType, operands)).Oid;
+				return x[0] == this.sess.FindObject<TypeSpr>(new GroupOperator(GroupOperatorType.And, new BinaryOperator("type", "FundType"), new BinaryOperator("info1", this.form.oh.fundt.info1))).Oid;
 			}
 		}
 
@@ -430,7 +326,7 @@ namespace talvefen
 		private sealed class VehicleYearScope
 		{
 			public int yearsAgo;
-			public ReportForm.ReportScope scope;
+			public ReportScope scope;
 			internal bool WasRegisteredYearsAgo(Vehicle x)
 			{
 				// A vehicle counts as held yearsAgo years before the report date when it was registered
@@ -444,13 +340,13 @@ namespace talvefen
 		private sealed class VehicleTypeScope
 		{
 			public TypeSpr type;
-			public ReportForm.ReportScope scope;
+			public ReportScope scope;
 		}
 
 		private sealed class VehicleTypeYearScope
 		{
 			public int yearsAgo;
-			public ReportForm.VehicleTypeScope typeScope;
+			public VehicleTypeScope typeScope;
 			internal bool WasTypeRegisteredYearsAgo(Vehicle x)
 			{
 				// Same holding window as WasRegisteredYearsAgo, restricted to one vehicle type by
@@ -462,43 +358,31 @@ namespace talvefen
 		private sealed class CattleCategoryScope
 		{
 			public TypeSpr category;
-			internal bool IsInCategory1(Cattle x)
+			internal bool IsInCategory(Cattle x)
 			{
 				return x.cattlecategoryt.Oid == this.category.Oid;
 			}
 
-			internal bool IsInCategory2(Cattle x)
-			{
-				return x.cattlecategoryt.Oid == this.category.Oid;
-			}
 		}
 
 		private sealed class CattleTypeScope
 		{
 			public TypeSpr type;
-			internal bool IsOfType1(Cattle x)
+			internal bool IsOfType(Cattle x)
 			{
 				return x.cattlet.Oid == this.type.Oid;
 			}
 
-			internal bool IsOfType2(Cattle x)
-			{
-				return x.cattlet.Oid == this.type.Oid;
-			}
 		}
 
 		private sealed class VehicleCategoryScope
 		{
 			public TypeSpr category;
-			internal bool IsInCategory1(Vehicle x)
+			internal bool IsInCategory(Vehicle x)
 			{
 				return x.vehiclecategoryt.Oid == this.category.Oid;
 			}
 
-			internal bool IsInCategory2(Vehicle x)
-			{
-				return x.vehiclecategoryt.Oid == this.category.Oid;
-			}
 		}
 
 		private sealed class AddressScope
@@ -520,7 +404,7 @@ namespace talvefen
 		private sealed class AgeGroupScope
 		{
 			public string guid;
-			public ReportForm.ReportScope scope;
+			public ReportScope scope;
 			internal bool IsResidentInAddress(Farmlist farmlist)
 			{
 				return farmlist.farm.adres.parent_guid == this.guid;
@@ -607,10 +491,10 @@ namespace talvefen
 			}
 		}
 
-		private sealed partial class EmploymentScope
+		private sealed class EmploymentScope
 		{
 			public string guid;
-			public ReportForm.ReportScope scope;
+			public ReportScope scope;
 			internal bool IsResidentInAddress(Farmlist farmlist)
 			{
 				return farmlist.farm.adres.parent_guid == this.guid;

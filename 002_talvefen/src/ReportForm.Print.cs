@@ -45,10 +45,10 @@ namespace talvefen
                     // "Пустые строки в конце" unchecked drops the blank rows that pad the tables.
                     if (!checkEmpty.Checked)
                         foreach (DataTable dt in ds.Tables)
-                            foreach (DataRow row in dt.Rows.Cast<DataRow>().Where(_mode == 0 ? new Func<DataRow, bool>(StaticLambdas.Instance.IsSecondCellEmpty1) : StaticLambdas.Instance.IsSecondCellEmpty2).ToList())
+                            foreach (DataRow row in dt.Rows.Cast<DataRow>().Where(StaticLambdas.Instance.IsSecondCellEmpty).ToList())
                                 dt.Rows.Remove(row);
                     // Counts only filled rows, so the padding never adds to a total.
-                    dtcount = ds.Tables.Cast<DataTable>().Select(dt => dt.Rows.Cast<DataRow>().Count(row => !StaticLambdas.Instance.IsSecondCellEmpty1(row))).ToList();
+                    dtcount = ds.Tables.Cast<DataTable>().Select(dt => dt.Rows.Cast<DataRow>().Count(row => !StaticLambdas.Instance.IsSecondCellEmpty(row))).ToList();
 
                     string outdir = Directory.GetCurrentDirectory() + @"\Reports\";
                     string outname = template + "_" + printed + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".xlsx";
@@ -190,7 +190,7 @@ namespace talvefen
             foreach (TypeSpr cat in new XPCollection<TypeSpr>(sess, new BinaryOperator("type", "CattleCategory")).OrderBy(x => x.info1.Length).ThenBy(x => x.info1))
                 foreach (TypeSpr type in types.Where(new TypeScope { ot = cat }.MatchesTypeCode).OrderBy(x => x.sname))
                 {
-                    List<Cattle> kept = coll_cattle.Where(x => x.cattlet != null).Where(new CattleTypeScope { type = type }.IsOfType1).ToList();
+                    List<Cattle> kept = coll_cattle.Where(x => x.cattlet != null).Where(new CattleTypeScope { type = type }.IsOfType).ToList();
                     if (kept.Count == 0) continue;
                     DataRow row = dt.Rows.Add(dt.Rows.Count + 1, type.sname, cat.sname);
                     for (int i = 0; i < 5; i++)
